@@ -1,0 +1,17 @@
+using System.Windows;
+using System.Windows.Controls;
+
+namespace VCNL36828P.VCNL36828P_SensorOnly.VCNL36828P_Views
+{
+    /// <summary>
+    /// Interaction logic for VCNL36828P_SensorOnly_InterruptSettings_View.xaml
+    /// </summary>
+    public partial class VCNL36828P_SensorOnly_InterruptSettings_View : UserControl
+    {
+        public VCNL36828P_SensorOnly_InterruptSettings_View()
+        {
+            // Only loads the XAML layout; named elements are null until this returns.
+            InitializeComponent();
+        }
+    }
+}
