@@ -4,9 +4,9 @@ using System;
 
 using System.Threading;
 
-using VCNL36828P.VCNL36828P_FT260;
+using FT260;
 using VCNL36828P.VCNL36828P_SoftwareLibrary;
-using static VCNL36828P.VCNL36828P_FT260.FT260_Library;
+using static FT260.FT260_Library;
 
 #endregion
 

@@ -190,7 +190,7 @@ namespace VCNL36828P.VCNL36828P_SoftwareLibrary
 
             // A new FT260_Library object is made on every call, so nothing about the bridge is
             // kept between calls in this class.
-            VCNL36828P_FT260.FT260_Library FT260_Device = (new VCNL36828P_FT260.FT260_Library());
+            FT260.FT260_Library FT260_Device = (new FT260.FT260_Library());
 
             // Every setter does a read-modify-write of the whole 16-bit register. The read must
             // come first, or writing only the new field would reset every other field sharing the
@@ -222,7 +222,7 @@ namespace VCNL36828P.VCNL36828P_SoftwareLibrary
             byte P_Reg = (byte)VCNL36828P_Command_Code.PS_CONF1;
             ushort Data;
 
-            VCNL36828P_FT260.FT260_Library FT260_Device = (new VCNL36828P_FT260.FT260_Library());
+            FT260.FT260_Library FT260_Device = (new FT260.FT260_Library());
 
             Data = FT260_Device.ReadI2C_Bus(Select_Slave_Address, P_Reg);    // Read I2C
 
@@ -245,7 +245,7 @@ namespace VCNL36828P.VCNL36828P_SoftwareLibrary
             byte P_Reg = (byte)VCNL36828P_Command_Code.PS_CONF1;
             ushort Data;
 
-            VCNL36828P_FT260.FT260_Library FT260_Device = (new VCNL36828P_FT260.FT260_Library());
+            FT260.FT260_Library FT260_Device = (new FT260.FT260_Library());
 
             Data = FT260_Device.ReadI2C_Bus(Select_Slave_Address, P_Reg);    // Read I2C
 
@@ -271,7 +271,7 @@ namespace VCNL36828P.VCNL36828P_SoftwareLibrary
             byte P_Reg = (byte)VCNL36828P_Command_Code.PS_CONF1;
             ushort Data;
 
-            VCNL36828P_FT260.FT260_Library FT260_Device = (new VCNL36828P_FT260.FT260_Library());
+            FT260.FT260_Library FT260_Device = (new FT260.FT260_Library());
 
             Data = FT260_Device.ReadI2C_Bus(Select_Slave_Address, P_Reg);    // Read I2C
 
@@ -295,7 +295,7 @@ namespace VCNL36828P.VCNL36828P_SoftwareLibrary
             byte P_Reg = (byte)VCNL36828P_Command_Code.PS_CONF1;
             ushort Data;
 
-            VCNL36828P_FT260.FT260_Library FT260_Device = (new VCNL36828P_FT260.FT260_Library());
+            FT260.FT260_Library FT260_Device = (new FT260.FT260_Library());
 
             Data = FT260_Device.ReadI2C_Bus(Select_Slave_Address, P_Reg);    // Read I2C
 
@@ -319,7 +319,7 @@ namespace VCNL36828P.VCNL36828P_SoftwareLibrary
             byte P_Reg = (byte)VCNL36828P_Command_Code.PS_CONF1;
             ushort Data;
 
-            VCNL36828P_FT260.FT260_Library FT260_Device = (new VCNL36828P_FT260.FT260_Library());
+            FT260.FT260_Library FT260_Device = (new FT260.FT260_Library());
 
             Data = FT260_Device.ReadI2C_Bus(Select_Slave_Address, P_Reg);    // Read I2C
 
@@ -344,7 +344,7 @@ namespace VCNL36828P.VCNL36828P_SoftwareLibrary
             byte P_Reg = (byte)VCNL36828P_Command_Code.PS_CONF1;
             ushort Data;
 
-            VCNL36828P_FT260.FT260_Library FT260_Device = (new VCNL36828P_FT260.FT260_Library());
+            FT260.FT260_Library FT260_Device = (new FT260.FT260_Library());
 
             Data = FT260_Device.ReadI2C_Bus(Select_Slave_Address, P_Reg);    // Read I2C
 
@@ -371,7 +371,7 @@ namespace VCNL36828P.VCNL36828P_SoftwareLibrary
             byte P_Reg = (byte)VCNL36828P_Command_Code.PS_CONF2;
             ushort Data;
 
-            VCNL36828P_FT260.FT260_Library FT260_Device = (new VCNL36828P_FT260.FT260_Library());
+            FT260.FT260_Library FT260_Device = (new FT260.FT260_Library());
 
             Data = FT260_Device.ReadI2C_Bus(Select_Slave_Address, P_Reg);    // Read I2C
 
@@ -397,7 +397,7 @@ namespace VCNL36828P.VCNL36828P_SoftwareLibrary
             byte P_Reg = (byte)VCNL36828P_Command_Code.PS_CONF2;
             ushort Data;
 
-            VCNL36828P_FT260.FT260_Library FT260_Device = (new VCNL36828P_FT260.FT260_Library());
+            FT260.FT260_Library FT260_Device = (new FT260.FT260_Library());
 
             Data = FT260_Device.ReadI2C_Bus(Select_Slave_Address, P_Reg);    // Read I2C
 
@@ -422,7 +422,7 @@ namespace VCNL36828P.VCNL36828P_SoftwareLibrary
             byte P_Reg = (byte)VCNL36828P_Command_Code.PS_CONF2;
             ushort Data;
 
-            VCNL36828P_FT260.FT260_Library FT260_Device = (new VCNL36828P_FT260.FT260_Library());
+            FT260.FT260_Library FT260_Device = (new FT260.FT260_Library());
 
             Data = FT260_Device.ReadI2C_Bus(Select_Slave_Address, P_Reg);    // Read I2C
 
@@ -446,7 +446,7 @@ namespace VCNL36828P.VCNL36828P_SoftwareLibrary
             byte P_Reg = (byte)VCNL36828P_Command_Code.PS_CONF2;
             ushort Data;
 
-            VCNL36828P_FT260.FT260_Library FT260_Device = (new VCNL36828P_FT260.FT260_Library());
+            FT260.FT260_Library FT260_Device = (new FT260.FT260_Library());
 
             Data = FT260_Device.ReadI2C_Bus(Select_Slave_Address, P_Reg);    // Read I2C
 
@@ -476,7 +476,7 @@ namespace VCNL36828P.VCNL36828P_SoftwareLibrary
             byte P_Reg = (byte)VCNL36828P_Command_Code.PS_CONF2;
             ushort Data;
 
-            VCNL36828P_FT260.FT260_Library FT260_Device = (new VCNL36828P_FT260.FT260_Library());
+            FT260.FT260_Library FT260_Device = (new FT260.FT260_Library());
 
             Data = FT260_Device.ReadI2C_Bus(Select_Slave_Address, P_Reg);    // Read I2C
 
@@ -500,7 +500,7 @@ namespace VCNL36828P.VCNL36828P_SoftwareLibrary
             byte P_Reg = (byte)VCNL36828P_Command_Code.PS_CONF2;
             ushort Data;
 
-            VCNL36828P_FT260.FT260_Library FT260_Device = (new VCNL36828P_FT260.FT260_Library());
+            FT260.FT260_Library FT260_Device = (new FT260.FT260_Library());
 
             Data = FT260_Device.ReadI2C_Bus(Select_Slave_Address, P_Reg);    // Read I2C
 
@@ -524,7 +524,7 @@ namespace VCNL36828P.VCNL36828P_SoftwareLibrary
             byte P_Reg = (byte)VCNL36828P_Command_Code.PS_CONF2;
             ushort Data;
 
-            VCNL36828P_FT260.FT260_Library FT260_Device = (new VCNL36828P_FT260.FT260_Library());
+            FT260.FT260_Library FT260_Device = (new FT260.FT260_Library());
 
             Data = FT260_Device.ReadI2C_Bus(Select_Slave_Address, P_Reg);    // Read I2C
 
@@ -548,7 +548,7 @@ namespace VCNL36828P.VCNL36828P_SoftwareLibrary
             byte P_Reg = (byte)VCNL36828P_Command_Code.PS_CONF2;
             ushort Data;
 
-            VCNL36828P_FT260.FT260_Library FT260_Device = (new VCNL36828P_FT260.FT260_Library());
+            FT260.FT260_Library FT260_Device = (new FT260.FT260_Library());
 
             Data = FT260_Device.ReadI2C_Bus(Select_Slave_Address, P_Reg);    // Read I2C
 
@@ -574,7 +574,7 @@ namespace VCNL36828P.VCNL36828P_SoftwareLibrary
             byte P_Reg = (byte)VCNL36828P_Command_Code.PS_CONF3;
             ushort Data;
 
-            VCNL36828P_FT260.FT260_Library FT260_Device = (new VCNL36828P_FT260.FT260_Library());
+            FT260.FT260_Library FT260_Device = (new FT260.FT260_Library());
 
             Data = FT260_Device.ReadI2C_Bus(Select_Slave_Address, P_Reg);    // Read I2C
 
@@ -598,7 +598,7 @@ namespace VCNL36828P.VCNL36828P_SoftwareLibrary
             byte P_Reg = (byte)VCNL36828P_Command_Code.PS_CONF3;
             ushort Data;
 
-            VCNL36828P_FT260.FT260_Library FT260_Device = (new VCNL36828P_FT260.FT260_Library());
+            FT260.FT260_Library FT260_Device = (new FT260.FT260_Library());
 
             Data = FT260_Device.ReadI2C_Bus(Select_Slave_Address, P_Reg);    // Read I2C
 
@@ -624,7 +624,7 @@ namespace VCNL36828P.VCNL36828P_SoftwareLibrary
             byte P_Reg = (byte)VCNL36828P_Command_Code.PS_CONF3;
             ushort Data;
 
-            VCNL36828P_FT260.FT260_Library FT260_Device = (new VCNL36828P_FT260.FT260_Library());
+            FT260.FT260_Library FT260_Device = (new FT260.FT260_Library());
 
             Data = FT260_Device.ReadI2C_Bus(Select_Slave_Address, P_Reg);    // Read I2C
 
@@ -650,7 +650,7 @@ namespace VCNL36828P.VCNL36828P_SoftwareLibrary
             byte P_Reg = (byte)VCNL36828P_Command_Code.PS_CONF3;
             ushort Data;
 
-            VCNL36828P_FT260.FT260_Library FT260_Device = (new VCNL36828P_FT260.FT260_Library());
+            FT260.FT260_Library FT260_Device = (new FT260.FT260_Library());
 
             Data = FT260_Device.ReadI2C_Bus(Select_Slave_Address, P_Reg);    // Read I2C
 
@@ -679,7 +679,7 @@ namespace VCNL36828P.VCNL36828P_SoftwareLibrary
 
             byte P_Reg = (byte)VCNL36828P_Command_Code.PS_THDL;
 
-            VCNL36828P_FT260.FT260_Library FT260_Device = (new VCNL36828P_FT260.FT260_Library());
+            FT260.FT260_Library FT260_Device = (new FT260.FT260_Library());
 
             Buffer_OUT[0] = LB;
             Buffer_OUT[1] = MB;
@@ -699,7 +699,7 @@ namespace VCNL36828P.VCNL36828P_SoftwareLibrary
 
             byte P_Reg = (byte)VCNL36828P_Command_Code.PS_THDH;
 
-            VCNL36828P_FT260.FT260_Library FT260_Device = (new VCNL36828P_FT260.FT260_Library());
+            FT260.FT260_Library FT260_Device = (new FT260.FT260_Library());
 
             Buffer_OUT[0] = LB;
             Buffer_OUT[1] = MB;
@@ -720,7 +720,7 @@ namespace VCNL36828P.VCNL36828P_SoftwareLibrary
 
             byte P_Reg = (byte)VCNL36828P_Command_Code.PS_CANC;
 
-            VCNL36828P_FT260.FT260_Library FT260_Device = (new VCNL36828P_FT260.FT260_Library());
+            FT260.FT260_Library FT260_Device = (new FT260.FT260_Library());
 
             Buffer_OUT[0] = LB;     // LB
             Buffer_OUT[1] = MB;     // MB
@@ -737,7 +737,7 @@ namespace VCNL36828P.VCNL36828P_SoftwareLibrary
 
             UInt16 Data;
 
-            VCNL36828P_FT260.FT260_Library FT260_Device = (new VCNL36828P_FT260.FT260_Library());
+            FT260.FT260_Library FT260_Device = (new FT260.FT260_Library());
 
             // The raw 16-bit value is returned as read. Whether it holds 12 or 16 significant bits
             // depends on PS_HD.
@@ -755,7 +755,7 @@ namespace VCNL36828P.VCNL36828P_SoftwareLibrary
 
             UInt16 Data;
 
-            VCNL36828P_FT260.FT260_Library FT260_Device = (new VCNL36828P_FT260.FT260_Library());
+            FT260.FT260_Library FT260_Device = (new FT260.FT260_Library());
 
             // The flag bits are returned unmasked, so the caller decodes them from the raw
             // register value.
@@ -775,7 +775,7 @@ namespace VCNL36828P.VCNL36828P_SoftwareLibrary
 
             UInt16 Data;
 
-            VCNL36828P_FT260.FT260_Library FT260_Device = (new VCNL36828P_FT260.FT260_Library());
+            FT260.FT260_Library FT260_Device = (new FT260.FT260_Library());
 
             Data = FT260_Device.ReadI2C_Bus(Select_Slave_Address, P_Reg);    // Read I2C
 

@@ -53,4 +53,36 @@ namespace VCNL36828P.VCNL36828P_SensorOnly.VCNL36828P_Models
         private const int TOTAL_POINTS = 1000;
         public DataPointCollection_PSTHDH_SensorOnly_VCNL36828P() : base(TOTAL_POINTS){}
     }
+
+    public class DataPoint_PSTHDH_SensorOnly_VCNL36828P
+    {
+        public double MeasurementData_VCNL36828P { get; set; }
+        public double PSTHDHData_VCNL36828P { get; set; }
+
+        /// <summary>
+        /// Takes the same argument order as the sensor points: threshold first, then measurement.
+        /// </summary>
+        public DataPoint_PSTHDH_SensorOnly_VCNL36828P(double pSTHDHData_VCNL36828P, double measurementData_VCNL36828P)
+        {
+            PSTHDHData_VCNL36828P = pSTHDHData_VCNL36828P;
+            MeasurementData_VCNL36828P = measurementData_VCNL36828P;
+        }
+    }
+    public class DataPointCollection_PSTHDL_SensorOnly_VCNL36828P : RingArray<DataPoint_PSTHDL_SensorOnly_VCNL36828P>
+    {
+        private const int TOTAL_POINTS = 1000;
+        public DataPointCollection_PSTHDL_SensorOnly_VCNL36828P() : base(TOTAL_POINTS){}
+    }
+
+    public class DataPoint_PSTHDL_SensorOnly_VCNL36828P
+    {
+        public double MeasurementData_VCNL36828P { get; set; }
+        public double PSTHDLData_VCNL36828P { get; set; }
+
+        public DataPoint_PSTHDL_SensorOnly_VCNL36828P(double pSTHDLData_VCNL36828P, double measurementData_VCNL36828P)
+        {
+            PSTHDLData_VCNL36828P = pSTHDLData_VCNL36828P;
+            MeasurementData_VCNL36828P = measurementData_VCNL36828P;
+        }
+    }
 }

@@ -2,8 +2,6 @@ using System;
 using System.Windows;
 using System.Windows.Input;
 
-using VCNL36828P.VCNL36828P_SensorOnly.VCNL36828P_SensorOnly_Library_Source_Files_Common.VCNL36828P_Helpers;
-using VCNL36828P.VCNL36828P_SensorOnly.VCNL36828P_SensorOnly_Library_Source_Files_Common.VCNL36828P_UserControls;
 using VCNL36828P.VCNL36828P_SoftwareLibrary;
 using VCNL36828P.VCNL36828P_SensorOnly.VCNL36828P_Models;
 

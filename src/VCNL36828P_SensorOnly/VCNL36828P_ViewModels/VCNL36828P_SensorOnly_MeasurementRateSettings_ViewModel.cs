@@ -2,9 +2,9 @@ using System;
 using System.Collections.ObjectModel;
 using System.Linq;
 using System.Windows.Input;
-using static VCNL36828P.VCNL36828P_Models.VCNL36828P_ButtonState_DatabaseManager;
+using static VCNL36828P.VCNL36828P_SensorOnly.VCNL36828P_Models.VCNL36828P_SensorOnly_ButtonState_DatabaseManager;
 
-namespace VCNL36828P.ViewModels
+namespace VCNL36828P.VCNL36828P_SensorOnly.VCNL36828P_ViewModels
 {
     /// <summary>
     /// View model for the measurement rate page. It holds two groups of four mutually exclusive
@@ -12,7 +12,7 @@ namespace VCNL36828P.ViewModels
     /// "false" and stored in one shared list of eight records. A click updates the view, rewrites
     /// that group's four records and writes the code to one sensor or to both.
     /// </summary>
-    public class VCNL36828P_MeasurementRateSettings_ViewModel:ViewModelBase
+    public class VCNL36828P_SensorOnly_MeasurementRateSettings_ViewModel:VCNL36828P_SensorOnly_ViewModelBase
     {
         #region SlaveAddress
         /// <summary>
@@ -55,11 +55,11 @@ namespace VCNL36828P.ViewModels
 
         #region Database
         /* Variables */
-        private ObservableCollection<VCNL36828P.VCNL36828P_Models.VCNL36828P_ButtonState_Database> MeasurementRateSettingsButtonState_VCNL36828P { get; set; }
+        private ObservableCollection<VCNL36828P.VCNL36828P_SensorOnly.VCNL36828P_Models.VCNL36828P_SensorOnly_ButtonState_Database> MeasurementRateSettingsButtonState_VCNL36828P { get; set; }
         /// <summary>
         /// Reloaded from the database at the start of each handler, not kept between clicks.
         /// </summary>
-        private ObservableCollection<VCNL36828P.VCNL36828P_Models.VCNL36828P_SlaveAddress_Database> SlaveAddress_VCNL36828P { get; set; }
+        private ObservableCollection<VCNL36828P.VCNL36828P_SensorOnly.VCNL36828P_Models.VCNL36828P_SensorOnly_SlaveAddress_Database> SlaveAddress_VCNL36828P { get; set; }
 
 
         /* Commands */
@@ -83,23 +83,23 @@ namespace VCNL36828P.ViewModels
         /// ArgumentOutOfRangeException and the view model is not built. The sensor selection is not
         /// read here; it is read on each button press.
         /// </summary>
-        public VCNL36828P_MeasurementRateSettings_ViewModel()
+        public VCNL36828P_SensorOnly_MeasurementRateSettings_ViewModel()
         {
             /* Commands */
             //Divider
-            Set_VCNL36828P_PSPERIOD_50ms = new ViewModelCommand(Execute_Set_VCNL36828P_PSPERIOD_50ms);
-            Set_VCNL36828P_PSPERIOD_100ms = new ViewModelCommand(Execute_Set_VCNL36828P_PSPERIOD_100ms);
-            Set_VCNL36828P_PSPERIOD_200ms = new ViewModelCommand(Execute_Set_VCNL36828P_PSPERIOD_200ms);
-            Set_VCNL36828P_PSPERIOD_400ms = new ViewModelCommand(Execute_Set_VCNL36828P_PSPERIOD_400ms);
+            Set_VCNL36828P_PSPERIOD_50ms = new VCNL36828P_SensorOnly_ViewModelCommand(Execute_Set_VCNL36828P_PSPERIOD_50ms);
+            Set_VCNL36828P_PSPERIOD_100ms = new VCNL36828P_SensorOnly_ViewModelCommand(Execute_Set_VCNL36828P_PSPERIOD_100ms);
+            Set_VCNL36828P_PSPERIOD_200ms = new VCNL36828P_SensorOnly_ViewModelCommand(Execute_Set_VCNL36828P_PSPERIOD_200ms);
+            Set_VCNL36828P_PSPERIOD_400ms = new VCNL36828P_SensorOnly_ViewModelCommand(Execute_Set_VCNL36828P_PSPERIOD_400ms);
             //Divider
-            Set_VCNL36828P_PSSPERIOD_DIS = new ViewModelCommand(Execute_Set_VCNL36828P_PSSPERIOD_DIS);
-            Set_VCNL36828P_PSSPERIOD_6_25ms = new ViewModelCommand(Execute_Set_VCNL36828P_PSSPERIOD_6_25ms);
-            Set_VCNL36828P_PSSPERIOD_12_5ms = new ViewModelCommand(Execute_Set_VCNL36828P_PSSPERIOD_12_5ms);
-            Set_VCNL36828P_PSSPERIOD_25ms = new ViewModelCommand(Execute_Set_VCNL36828P_PSSPERIOD_25ms);
+            Set_VCNL36828P_PSSPERIOD_DIS = new VCNL36828P_SensorOnly_ViewModelCommand(Execute_Set_VCNL36828P_PSSPERIOD_DIS);
+            Set_VCNL36828P_PSSPERIOD_6_25ms = new VCNL36828P_SensorOnly_ViewModelCommand(Execute_Set_VCNL36828P_PSSPERIOD_6_25ms);
+            Set_VCNL36828P_PSSPERIOD_12_5ms = new VCNL36828P_SensorOnly_ViewModelCommand(Execute_Set_VCNL36828P_PSSPERIOD_12_5ms);
+            Set_VCNL36828P_PSSPERIOD_25ms = new VCNL36828P_SensorOnly_ViewModelCommand(Execute_Set_VCNL36828P_PSSPERIOD_25ms);
 
             /* Database */
             //Read the Buttons state from the Database
-            MeasurementRateSettingsButtonState_VCNL36828P = VCNL36828P.VCNL36828P_Models.VCNL36828P_ButtonState_DatabaseManager.GetMeasurementRateSettingsButtonState();
+            MeasurementRateSettingsButtonState_VCNL36828P = VCNL36828P.VCNL36828P_SensorOnly.VCNL36828P_Models.VCNL36828P_SensorOnly_ButtonState_DatabaseManager.GetMeasurementRateSettingsButtonState();
 
             /* Buttons */
             //Divider
@@ -245,31 +245,31 @@ namespace VCNL36828P.ViewModels
             ButtonChecked_VCNL36828P_MeasurementRateSettingsView_PSPERIOD_50ms = "true";
 
             //Remove all Buttons state in the Database
-            VCNL36828P.VCNL36828P_Models.VCNL36828P_ButtonState_DatabaseManager.RemoveMeasurementRateSettingsButtonState(0);
+            VCNL36828P.VCNL36828P_SensorOnly.VCNL36828P_Models.VCNL36828P_SensorOnly_ButtonState_DatabaseManager.RemoveMeasurementRateSettingsButtonState(0);
             // Index 0 is passed four times on purpose. Each removal moves the next record down
             // into slot 0, so the four calls take out the PS_PERIOD records that sat at 0 to 3.
             // The short period records that were at 4 to 7 sit at 0 to 3 until the inserts below
             // push them back.
-            VCNL36828P.VCNL36828P_Models.VCNL36828P_ButtonState_DatabaseManager.RemoveMeasurementRateSettingsButtonState(0);
-            VCNL36828P.VCNL36828P_Models.VCNL36828P_ButtonState_DatabaseManager.RemoveMeasurementRateSettingsButtonState(0);
-            VCNL36828P.VCNL36828P_Models.VCNL36828P_ButtonState_DatabaseManager.RemoveMeasurementRateSettingsButtonState(0);
+            VCNL36828P.VCNL36828P_SensorOnly.VCNL36828P_Models.VCNL36828P_SensorOnly_ButtonState_DatabaseManager.RemoveMeasurementRateSettingsButtonState(0);
+            VCNL36828P.VCNL36828P_SensorOnly.VCNL36828P_Models.VCNL36828P_SensorOnly_ButtonState_DatabaseManager.RemoveMeasurementRateSettingsButtonState(0);
+            VCNL36828P.VCNL36828P_SensorOnly.VCNL36828P_Models.VCNL36828P_SensorOnly_ButtonState_DatabaseManager.RemoveMeasurementRateSettingsButtonState(0);
 
             //Add the Buttons state in the Database
-            VCNL36828P.VCNL36828P_Models.VCNL36828P_ButtonState_DatabaseManager.InsertMeasurementRateSettingsButtonState(0,
-            new VCNL36828P.VCNL36828P_Models.VCNL36828P_ButtonState_Database()
+            VCNL36828P.VCNL36828P_SensorOnly.VCNL36828P_Models.VCNL36828P_SensorOnly_ButtonState_DatabaseManager.InsertMeasurementRateSettingsButtonState(0,
+            new VCNL36828P.VCNL36828P_SensorOnly.VCNL36828P_Models.VCNL36828P_SensorOnly_ButtonState_Database()
             { Index = 0, ButtonName = "PSPERIOD_50ms", ButtonValue = "true" });
             // The inserts must run in ascending order 0, 1, 2, 3. Each one lands just after the
             // one before, and together they push the four short period records back to 4 to 7,
             // where the constructor reads them. The Index field is given the same value as the
             // position.
-            VCNL36828P.VCNL36828P_Models.VCNL36828P_ButtonState_DatabaseManager.InsertMeasurementRateSettingsButtonState(1,
-            new VCNL36828P.VCNL36828P_Models.VCNL36828P_ButtonState_Database()
+            VCNL36828P.VCNL36828P_SensorOnly.VCNL36828P_Models.VCNL36828P_SensorOnly_ButtonState_DatabaseManager.InsertMeasurementRateSettingsButtonState(1,
+            new VCNL36828P.VCNL36828P_SensorOnly.VCNL36828P_Models.VCNL36828P_SensorOnly_ButtonState_Database()
             { Index = 1, ButtonName = "PSPERIOD_100ms", ButtonValue = "false" });
-            VCNL36828P.VCNL36828P_Models.VCNL36828P_ButtonState_DatabaseManager.InsertMeasurementRateSettingsButtonState(2,
-            new VCNL36828P.VCNL36828P_Models.VCNL36828P_ButtonState_Database()
+            VCNL36828P.VCNL36828P_SensorOnly.VCNL36828P_Models.VCNL36828P_SensorOnly_ButtonState_DatabaseManager.InsertMeasurementRateSettingsButtonState(2,
+            new VCNL36828P.VCNL36828P_SensorOnly.VCNL36828P_Models.VCNL36828P_SensorOnly_ButtonState_Database()
             { Index = 2, ButtonName = "PSPERIOD_200ms", ButtonValue = "false" });
-            VCNL36828P.VCNL36828P_Models.VCNL36828P_ButtonState_DatabaseManager.InsertMeasurementRateSettingsButtonState(3,
-            new VCNL36828P.VCNL36828P_Models.VCNL36828P_ButtonState_Database()
+            VCNL36828P.VCNL36828P_SensorOnly.VCNL36828P_Models.VCNL36828P_SensorOnly_ButtonState_DatabaseManager.InsertMeasurementRateSettingsButtonState(3,
+            new VCNL36828P.VCNL36828P_SensorOnly.VCNL36828P_Models.VCNL36828P_SensorOnly_ButtonState_Database()
             { Index = 3, ButtonName = "PSPERIOD_400ms", ButtonValue = "false" });
 
             /* SoftwareLibrary Call */
@@ -320,25 +320,25 @@ namespace VCNL36828P.ViewModels
             ButtonChecked_VCNL36828P_MeasurementRateSettingsView_PSPERIOD_100ms = "true";
 
             //Remove all Buttons state in the Database
-            VCNL36828P.VCNL36828P_Models.VCNL36828P_ButtonState_DatabaseManager.RemoveMeasurementRateSettingsButtonState(0);
+            VCNL36828P.VCNL36828P_SensorOnly.VCNL36828P_Models.VCNL36828P_SensorOnly_ButtonState_DatabaseManager.RemoveMeasurementRateSettingsButtonState(0);
             // The same four removals at index 0 as in the 50 ms handler; the count must stay at
             // four to match the group size.
-            VCNL36828P.VCNL36828P_Models.VCNL36828P_ButtonState_DatabaseManager.RemoveMeasurementRateSettingsButtonState(0);
-            VCNL36828P.VCNL36828P_Models.VCNL36828P_ButtonState_DatabaseManager.RemoveMeasurementRateSettingsButtonState(0);
-            VCNL36828P.VCNL36828P_Models.VCNL36828P_ButtonState_DatabaseManager.RemoveMeasurementRateSettingsButtonState(0);
+            VCNL36828P.VCNL36828P_SensorOnly.VCNL36828P_Models.VCNL36828P_SensorOnly_ButtonState_DatabaseManager.RemoveMeasurementRateSettingsButtonState(0);
+            VCNL36828P.VCNL36828P_SensorOnly.VCNL36828P_Models.VCNL36828P_SensorOnly_ButtonState_DatabaseManager.RemoveMeasurementRateSettingsButtonState(0);
+            VCNL36828P.VCNL36828P_SensorOnly.VCNL36828P_Models.VCNL36828P_SensorOnly_ButtonState_DatabaseManager.RemoveMeasurementRateSettingsButtonState(0);
 
             //Add the Buttons state in the Database
-            VCNL36828P.VCNL36828P_Models.VCNL36828P_ButtonState_DatabaseManager.InsertMeasurementRateSettingsButtonState(0,
-            new VCNL36828P.VCNL36828P_Models.VCNL36828P_ButtonState_Database()
+            VCNL36828P.VCNL36828P_SensorOnly.VCNL36828P_Models.VCNL36828P_SensorOnly_ButtonState_DatabaseManager.InsertMeasurementRateSettingsButtonState(0,
+            new VCNL36828P.VCNL36828P_SensorOnly.VCNL36828P_Models.VCNL36828P_SensorOnly_ButtonState_Database()
             { Index = 0, ButtonName = "PSPERIOD_50ms", ButtonValue = "false" });
-            VCNL36828P.VCNL36828P_Models.VCNL36828P_ButtonState_DatabaseManager.InsertMeasurementRateSettingsButtonState(1,
-            new VCNL36828P.VCNL36828P_Models.VCNL36828P_ButtonState_Database()
+            VCNL36828P.VCNL36828P_SensorOnly.VCNL36828P_Models.VCNL36828P_SensorOnly_ButtonState_DatabaseManager.InsertMeasurementRateSettingsButtonState(1,
+            new VCNL36828P.VCNL36828P_SensorOnly.VCNL36828P_Models.VCNL36828P_SensorOnly_ButtonState_Database()
             { Index = 1, ButtonName = "PSPERIOD_100ms", ButtonValue = "true" });
-            VCNL36828P.VCNL36828P_Models.VCNL36828P_ButtonState_DatabaseManager.InsertMeasurementRateSettingsButtonState(2,
-            new VCNL36828P.VCNL36828P_Models.VCNL36828P_ButtonState_Database()
+            VCNL36828P.VCNL36828P_SensorOnly.VCNL36828P_Models.VCNL36828P_SensorOnly_ButtonState_DatabaseManager.InsertMeasurementRateSettingsButtonState(2,
+            new VCNL36828P.VCNL36828P_SensorOnly.VCNL36828P_Models.VCNL36828P_SensorOnly_ButtonState_Database()
             { Index = 2, ButtonName = "PSPERIOD_200ms", ButtonValue = "false" });
-            VCNL36828P.VCNL36828P_Models.VCNL36828P_ButtonState_DatabaseManager.InsertMeasurementRateSettingsButtonState(3,
-            new VCNL36828P.VCNL36828P_Models.VCNL36828P_ButtonState_Database()
+            VCNL36828P.VCNL36828P_SensorOnly.VCNL36828P_Models.VCNL36828P_SensorOnly_ButtonState_DatabaseManager.InsertMeasurementRateSettingsButtonState(3,
+            new VCNL36828P.VCNL36828P_SensorOnly.VCNL36828P_Models.VCNL36828P_SensorOnly_ButtonState_Database()
             { Index = 3, ButtonName = "PSPERIOD_400ms", ButtonValue = "false" });
 
             /* SoftwareLibrary Call */
@@ -378,23 +378,23 @@ namespace VCNL36828P.ViewModels
             ButtonChecked_VCNL36828P_MeasurementRateSettingsView_PSPERIOD_200ms = "true";
 
             //Remove all Buttons state in the Database
-            VCNL36828P.VCNL36828P_Models.VCNL36828P_ButtonState_DatabaseManager.RemoveMeasurementRateSettingsButtonState(0);
-            VCNL36828P.VCNL36828P_Models.VCNL36828P_ButtonState_DatabaseManager.RemoveMeasurementRateSettingsButtonState(0);
-            VCNL36828P.VCNL36828P_Models.VCNL36828P_ButtonState_DatabaseManager.RemoveMeasurementRateSettingsButtonState(0);
-            VCNL36828P.VCNL36828P_Models.VCNL36828P_ButtonState_DatabaseManager.RemoveMeasurementRateSettingsButtonState(0);
+            VCNL36828P.VCNL36828P_SensorOnly.VCNL36828P_Models.VCNL36828P_SensorOnly_ButtonState_DatabaseManager.RemoveMeasurementRateSettingsButtonState(0);
+            VCNL36828P.VCNL36828P_SensorOnly.VCNL36828P_Models.VCNL36828P_SensorOnly_ButtonState_DatabaseManager.RemoveMeasurementRateSettingsButtonState(0);
+            VCNL36828P.VCNL36828P_SensorOnly.VCNL36828P_Models.VCNL36828P_SensorOnly_ButtonState_DatabaseManager.RemoveMeasurementRateSettingsButtonState(0);
+            VCNL36828P.VCNL36828P_SensorOnly.VCNL36828P_Models.VCNL36828P_SensorOnly_ButtonState_DatabaseManager.RemoveMeasurementRateSettingsButtonState(0);
 
             //Add the Buttons state in the Database
-            VCNL36828P.VCNL36828P_Models.VCNL36828P_ButtonState_DatabaseManager.InsertMeasurementRateSettingsButtonState(0,
-            new VCNL36828P.VCNL36828P_Models.VCNL36828P_ButtonState_Database()
+            VCNL36828P.VCNL36828P_SensorOnly.VCNL36828P_Models.VCNL36828P_SensorOnly_ButtonState_DatabaseManager.InsertMeasurementRateSettingsButtonState(0,
+            new VCNL36828P.VCNL36828P_SensorOnly.VCNL36828P_Models.VCNL36828P_SensorOnly_ButtonState_Database()
             { Index = 0, ButtonName = "PSPERIOD_50ms", ButtonValue = "false" });
-            VCNL36828P.VCNL36828P_Models.VCNL36828P_ButtonState_DatabaseManager.InsertMeasurementRateSettingsButtonState(1,
-            new VCNL36828P.VCNL36828P_Models.VCNL36828P_ButtonState_Database()
+            VCNL36828P.VCNL36828P_SensorOnly.VCNL36828P_Models.VCNL36828P_SensorOnly_ButtonState_DatabaseManager.InsertMeasurementRateSettingsButtonState(1,
+            new VCNL36828P.VCNL36828P_SensorOnly.VCNL36828P_Models.VCNL36828P_SensorOnly_ButtonState_Database()
             { Index = 1, ButtonName = "PSPERIOD_100ms", ButtonValue = "false" });
-            VCNL36828P.VCNL36828P_Models.VCNL36828P_ButtonState_DatabaseManager.InsertMeasurementRateSettingsButtonState(2,
-            new VCNL36828P.VCNL36828P_Models.VCNL36828P_ButtonState_Database()
+            VCNL36828P.VCNL36828P_SensorOnly.VCNL36828P_Models.VCNL36828P_SensorOnly_ButtonState_DatabaseManager.InsertMeasurementRateSettingsButtonState(2,
+            new VCNL36828P.VCNL36828P_SensorOnly.VCNL36828P_Models.VCNL36828P_SensorOnly_ButtonState_Database()
             { Index = 2, ButtonName = "PSPERIOD_200ms", ButtonValue = "true" });
-            VCNL36828P.VCNL36828P_Models.VCNL36828P_ButtonState_DatabaseManager.InsertMeasurementRateSettingsButtonState(3,
-            new VCNL36828P.VCNL36828P_Models.VCNL36828P_ButtonState_Database()
+            VCNL36828P.VCNL36828P_SensorOnly.VCNL36828P_Models.VCNL36828P_SensorOnly_ButtonState_DatabaseManager.InsertMeasurementRateSettingsButtonState(3,
+            new VCNL36828P.VCNL36828P_SensorOnly.VCNL36828P_Models.VCNL36828P_SensorOnly_ButtonState_Database()
             { Index = 3, ButtonName = "PSPERIOD_400ms", ButtonValue = "false" });
 
             /* SoftwareLibrary Call */
@@ -434,23 +434,23 @@ namespace VCNL36828P.ViewModels
             ButtonChecked_VCNL36828P_MeasurementRateSettingsView_PSPERIOD_400ms = "true";
 
             //Remove all Buttons state in the Database
-            VCNL36828P.VCNL36828P_Models.VCNL36828P_ButtonState_DatabaseManager.RemoveMeasurementRateSettingsButtonState(0);
-            VCNL36828P.VCNL36828P_Models.VCNL36828P_ButtonState_DatabaseManager.RemoveMeasurementRateSettingsButtonState(0);
-            VCNL36828P.VCNL36828P_Models.VCNL36828P_ButtonState_DatabaseManager.RemoveMeasurementRateSettingsButtonState(0);
-            VCNL36828P.VCNL36828P_Models.VCNL36828P_ButtonState_DatabaseManager.RemoveMeasurementRateSettingsButtonState(0);
+            VCNL36828P.VCNL36828P_SensorOnly.VCNL36828P_Models.VCNL36828P_SensorOnly_ButtonState_DatabaseManager.RemoveMeasurementRateSettingsButtonState(0);
+            VCNL36828P.VCNL36828P_SensorOnly.VCNL36828P_Models.VCNL36828P_SensorOnly_ButtonState_DatabaseManager.RemoveMeasurementRateSettingsButtonState(0);
+            VCNL36828P.VCNL36828P_SensorOnly.VCNL36828P_Models.VCNL36828P_SensorOnly_ButtonState_DatabaseManager.RemoveMeasurementRateSettingsButtonState(0);
+            VCNL36828P.VCNL36828P_SensorOnly.VCNL36828P_Models.VCNL36828P_SensorOnly_ButtonState_DatabaseManager.RemoveMeasurementRateSettingsButtonState(0);
 
             //Add the Buttons state in the Database
-            VCNL36828P.VCNL36828P_Models.VCNL36828P_ButtonState_DatabaseManager.InsertMeasurementRateSettingsButtonState(0,
-            new VCNL36828P.VCNL36828P_Models.VCNL36828P_ButtonState_Database()
+            VCNL36828P.VCNL36828P_SensorOnly.VCNL36828P_Models.VCNL36828P_SensorOnly_ButtonState_DatabaseManager.InsertMeasurementRateSettingsButtonState(0,
+            new VCNL36828P.VCNL36828P_SensorOnly.VCNL36828P_Models.VCNL36828P_SensorOnly_ButtonState_Database()
             { Index = 0, ButtonName = "PSPERIOD_50ms", ButtonValue = "false" });
-            VCNL36828P.VCNL36828P_Models.VCNL36828P_ButtonState_DatabaseManager.InsertMeasurementRateSettingsButtonState(1,
-            new VCNL36828P.VCNL36828P_Models.VCNL36828P_ButtonState_Database()
+            VCNL36828P.VCNL36828P_SensorOnly.VCNL36828P_Models.VCNL36828P_SensorOnly_ButtonState_DatabaseManager.InsertMeasurementRateSettingsButtonState(1,
+            new VCNL36828P.VCNL36828P_SensorOnly.VCNL36828P_Models.VCNL36828P_SensorOnly_ButtonState_Database()
             { Index = 1, ButtonName = "PSPERIOD_100ms", ButtonValue = "false" });
-            VCNL36828P.VCNL36828P_Models.VCNL36828P_ButtonState_DatabaseManager.InsertMeasurementRateSettingsButtonState(2,
-            new VCNL36828P.VCNL36828P_Models.VCNL36828P_ButtonState_Database()
+            VCNL36828P.VCNL36828P_SensorOnly.VCNL36828P_Models.VCNL36828P_SensorOnly_ButtonState_DatabaseManager.InsertMeasurementRateSettingsButtonState(2,
+            new VCNL36828P.VCNL36828P_SensorOnly.VCNL36828P_Models.VCNL36828P_SensorOnly_ButtonState_Database()
             { Index = 2, ButtonName = "PSPERIOD_200ms", ButtonValue = "false" });
-            VCNL36828P.VCNL36828P_Models.VCNL36828P_ButtonState_DatabaseManager.InsertMeasurementRateSettingsButtonState(3,
-            new VCNL36828P.VCNL36828P_Models.VCNL36828P_ButtonState_Database()
+            VCNL36828P.VCNL36828P_SensorOnly.VCNL36828P_Models.VCNL36828P_SensorOnly_ButtonState_DatabaseManager.InsertMeasurementRateSettingsButtonState(3,
+            new VCNL36828P.VCNL36828P_SensorOnly.VCNL36828P_Models.VCNL36828P_SensorOnly_ButtonState_Database()
             { Index = 3, ButtonName = "PSPERIOD_400ms", ButtonValue = "true" });
 
             /* SoftwareLibrary Call */
@@ -487,29 +487,29 @@ namespace VCNL36828P.ViewModels
             ButtonChecked_VCNL36828P_MeasurementRateSettingsView_PSSPERIOD_DIS = "true";
 
             //Remove all Buttons state in the Database
-            VCNL36828P.VCNL36828P_Models.VCNL36828P_ButtonState_DatabaseManager.RemoveMeasurementRateSettingsButtonState(4);
+            VCNL36828P.VCNL36828P_SensorOnly.VCNL36828P_Models.VCNL36828P_SensorOnly_ButtonState_DatabaseManager.RemoveMeasurementRateSettingsButtonState(4);
             // Index 4 is used four times for the same reason. After each removal the next short
             // period record drops into slot 4, so the four calls clear slots 4 to 7 and leave the
             // PS_PERIOD records at 0 to 3 alone. Passing 0 here would delete the other group
             // instead.
-            VCNL36828P.VCNL36828P_Models.VCNL36828P_ButtonState_DatabaseManager.RemoveMeasurementRateSettingsButtonState(4);
-            VCNL36828P.VCNL36828P_Models.VCNL36828P_ButtonState_DatabaseManager.RemoveMeasurementRateSettingsButtonState(4);
-            VCNL36828P.VCNL36828P_Models.VCNL36828P_ButtonState_DatabaseManager.RemoveMeasurementRateSettingsButtonState(4);
+            VCNL36828P.VCNL36828P_SensorOnly.VCNL36828P_Models.VCNL36828P_SensorOnly_ButtonState_DatabaseManager.RemoveMeasurementRateSettingsButtonState(4);
+            VCNL36828P.VCNL36828P_SensorOnly.VCNL36828P_Models.VCNL36828P_SensorOnly_ButtonState_DatabaseManager.RemoveMeasurementRateSettingsButtonState(4);
+            VCNL36828P.VCNL36828P_SensorOnly.VCNL36828P_Models.VCNL36828P_SensorOnly_ButtonState_DatabaseManager.RemoveMeasurementRateSettingsButtonState(4);
 
             //Add the Buttons state in the Database
-            VCNL36828P.VCNL36828P_Models.VCNL36828P_ButtonState_DatabaseManager.InsertMeasurementRateSettingsButtonState(4,
-            new VCNL36828P.VCNL36828P_Models.VCNL36828P_ButtonState_Database()
+            VCNL36828P.VCNL36828P_SensorOnly.VCNL36828P_Models.VCNL36828P_SensorOnly_ButtonState_DatabaseManager.InsertMeasurementRateSettingsButtonState(4,
+            new VCNL36828P.VCNL36828P_SensorOnly.VCNL36828P_Models.VCNL36828P_SensorOnly_ButtonState_Database()
             { Index = 4, ButtonName = "PSSPERIOD_Dis", ButtonValue = "true" });
             // The constructor reads back by position only, not by ButtonName. A record placed at
             // the wrong index would set the wrong button even with the right name.
-            VCNL36828P.VCNL36828P_Models.VCNL36828P_ButtonState_DatabaseManager.InsertMeasurementRateSettingsButtonState(5,
-            new VCNL36828P.VCNL36828P_Models.VCNL36828P_ButtonState_Database()
+            VCNL36828P.VCNL36828P_SensorOnly.VCNL36828P_Models.VCNL36828P_SensorOnly_ButtonState_DatabaseManager.InsertMeasurementRateSettingsButtonState(5,
+            new VCNL36828P.VCNL36828P_SensorOnly.VCNL36828P_Models.VCNL36828P_SensorOnly_ButtonState_Database()
             { Index = 5, ButtonName = "PSSPERIOD_6_25ms", ButtonValue = "false" });
-            VCNL36828P.VCNL36828P_Models.VCNL36828P_ButtonState_DatabaseManager.InsertMeasurementRateSettingsButtonState(6,
-            new VCNL36828P.VCNL36828P_Models.VCNL36828P_ButtonState_Database()
+            VCNL36828P.VCNL36828P_SensorOnly.VCNL36828P_Models.VCNL36828P_SensorOnly_ButtonState_DatabaseManager.InsertMeasurementRateSettingsButtonState(6,
+            new VCNL36828P.VCNL36828P_SensorOnly.VCNL36828P_Models.VCNL36828P_SensorOnly_ButtonState_Database()
             { Index = 6, ButtonName = "PSSPERIOD_12_5ms", ButtonValue = "false" });
-            VCNL36828P.VCNL36828P_Models.VCNL36828P_ButtonState_DatabaseManager.InsertMeasurementRateSettingsButtonState(7,
-            new VCNL36828P.VCNL36828P_Models.VCNL36828P_ButtonState_Database()
+            VCNL36828P.VCNL36828P_SensorOnly.VCNL36828P_Models.VCNL36828P_SensorOnly_ButtonState_DatabaseManager.InsertMeasurementRateSettingsButtonState(7,
+            new VCNL36828P.VCNL36828P_SensorOnly.VCNL36828P_Models.VCNL36828P_SensorOnly_ButtonState_Database()
             { Index = 7, ButtonName = "PSSPERIOD_25ms", ButtonValue = "false" });
 
             /* SoftwareLibrary Call */
@@ -552,25 +552,25 @@ namespace VCNL36828P.ViewModels
             ButtonChecked_VCNL36828P_MeasurementRateSettingsView_PSSPERIOD_6_25ms = "true";
 
             //Remove all Buttons state in the Database
-            VCNL36828P.VCNL36828P_Models.VCNL36828P_ButtonState_DatabaseManager.RemoveMeasurementRateSettingsButtonState(4);
+            VCNL36828P.VCNL36828P_SensorOnly.VCNL36828P_Models.VCNL36828P_SensorOnly_ButtonState_DatabaseManager.RemoveMeasurementRateSettingsButtonState(4);
             // The same four removals at index 4 as in the disable handler; the count must stay at
             // four to match the group size.
-            VCNL36828P.VCNL36828P_Models.VCNL36828P_ButtonState_DatabaseManager.RemoveMeasurementRateSettingsButtonState(4);
-            VCNL36828P.VCNL36828P_Models.VCNL36828P_ButtonState_DatabaseManager.RemoveMeasurementRateSettingsButtonState(4);
-            VCNL36828P.VCNL36828P_Models.VCNL36828P_ButtonState_DatabaseManager.RemoveMeasurementRateSettingsButtonState(4);
+            VCNL36828P.VCNL36828P_SensorOnly.VCNL36828P_Models.VCNL36828P_SensorOnly_ButtonState_DatabaseManager.RemoveMeasurementRateSettingsButtonState(4);
+            VCNL36828P.VCNL36828P_SensorOnly.VCNL36828P_Models.VCNL36828P_SensorOnly_ButtonState_DatabaseManager.RemoveMeasurementRateSettingsButtonState(4);
+            VCNL36828P.VCNL36828P_SensorOnly.VCNL36828P_Models.VCNL36828P_SensorOnly_ButtonState_DatabaseManager.RemoveMeasurementRateSettingsButtonState(4);
 
             //Add the Buttons state in the Database
-            VCNL36828P.VCNL36828P_Models.VCNL36828P_ButtonState_DatabaseManager.InsertMeasurementRateSettingsButtonState(4,
-            new VCNL36828P.VCNL36828P_Models.VCNL36828P_ButtonState_Database()
+            VCNL36828P.VCNL36828P_SensorOnly.VCNL36828P_Models.VCNL36828P_SensorOnly_ButtonState_DatabaseManager.InsertMeasurementRateSettingsButtonState(4,
+            new VCNL36828P.VCNL36828P_SensorOnly.VCNL36828P_Models.VCNL36828P_SensorOnly_ButtonState_Database()
             { Index = 4, ButtonName = "PSSPERIOD_Dis", ButtonValue = "false" });
-            VCNL36828P.VCNL36828P_Models.VCNL36828P_ButtonState_DatabaseManager.InsertMeasurementRateSettingsButtonState(5,
-            new VCNL36828P.VCNL36828P_Models.VCNL36828P_ButtonState_Database()
+            VCNL36828P.VCNL36828P_SensorOnly.VCNL36828P_Models.VCNL36828P_SensorOnly_ButtonState_DatabaseManager.InsertMeasurementRateSettingsButtonState(5,
+            new VCNL36828P.VCNL36828P_SensorOnly.VCNL36828P_Models.VCNL36828P_SensorOnly_ButtonState_Database()
             { Index = 5, ButtonName = "PSSPERIOD_6_25ms", ButtonValue = "true" });
-            VCNL36828P.VCNL36828P_Models.VCNL36828P_ButtonState_DatabaseManager.InsertMeasurementRateSettingsButtonState(6,
-            new VCNL36828P.VCNL36828P_Models.VCNL36828P_ButtonState_Database()
+            VCNL36828P.VCNL36828P_SensorOnly.VCNL36828P_Models.VCNL36828P_SensorOnly_ButtonState_DatabaseManager.InsertMeasurementRateSettingsButtonState(6,
+            new VCNL36828P.VCNL36828P_SensorOnly.VCNL36828P_Models.VCNL36828P_SensorOnly_ButtonState_Database()
             { Index = 6, ButtonName = "PSSPERIOD_12_5ms", ButtonValue = "false" });
-            VCNL36828P.VCNL36828P_Models.VCNL36828P_ButtonState_DatabaseManager.InsertMeasurementRateSettingsButtonState(7,
-            new VCNL36828P.VCNL36828P_Models.VCNL36828P_ButtonState_Database()
+            VCNL36828P.VCNL36828P_SensorOnly.VCNL36828P_Models.VCNL36828P_SensorOnly_ButtonState_DatabaseManager.InsertMeasurementRateSettingsButtonState(7,
+            new VCNL36828P.VCNL36828P_SensorOnly.VCNL36828P_Models.VCNL36828P_SensorOnly_ButtonState_Database()
             { Index = 7, ButtonName = "PSSPERIOD_25ms", ButtonValue = "false" });
 
             /* SoftwareLibrary Call */
@@ -611,23 +611,23 @@ namespace VCNL36828P.ViewModels
             ButtonChecked_VCNL36828P_MeasurementRateSettingsView_PSSPERIOD_12_5ms = "true";
 
             //Remove all Buttons state in the Database
-            VCNL36828P.VCNL36828P_Models.VCNL36828P_ButtonState_DatabaseManager.RemoveMeasurementRateSettingsButtonState(4);
-            VCNL36828P.VCNL36828P_Models.VCNL36828P_ButtonState_DatabaseManager.RemoveMeasurementRateSettingsButtonState(4);
-            VCNL36828P.VCNL36828P_Models.VCNL36828P_ButtonState_DatabaseManager.RemoveMeasurementRateSettingsButtonState(4);
-            VCNL36828P.VCNL36828P_Models.VCNL36828P_ButtonState_DatabaseManager.RemoveMeasurementRateSettingsButtonState(4);
+            VCNL36828P.VCNL36828P_SensorOnly.VCNL36828P_Models.VCNL36828P_SensorOnly_ButtonState_DatabaseManager.RemoveMeasurementRateSettingsButtonState(4);
+            VCNL36828P.VCNL36828P_SensorOnly.VCNL36828P_Models.VCNL36828P_SensorOnly_ButtonState_DatabaseManager.RemoveMeasurementRateSettingsButtonState(4);
+            VCNL36828P.VCNL36828P_SensorOnly.VCNL36828P_Models.VCNL36828P_SensorOnly_ButtonState_DatabaseManager.RemoveMeasurementRateSettingsButtonState(4);
+            VCNL36828P.VCNL36828P_SensorOnly.VCNL36828P_Models.VCNL36828P_SensorOnly_ButtonState_DatabaseManager.RemoveMeasurementRateSettingsButtonState(4);
 
             //Add the Buttons state in the Database
-            VCNL36828P.VCNL36828P_Models.VCNL36828P_ButtonState_DatabaseManager.InsertMeasurementRateSettingsButtonState(4,
-            new VCNL36828P.VCNL36828P_Models.VCNL36828P_ButtonState_Database()
+            VCNL36828P.VCNL36828P_SensorOnly.VCNL36828P_Models.VCNL36828P_SensorOnly_ButtonState_DatabaseManager.InsertMeasurementRateSettingsButtonState(4,
+            new VCNL36828P.VCNL36828P_SensorOnly.VCNL36828P_Models.VCNL36828P_SensorOnly_ButtonState_Database()
             { Index = 4, ButtonName = "PSSPERIOD_Dis", ButtonValue = "false" });
-            VCNL36828P.VCNL36828P_Models.VCNL36828P_ButtonState_DatabaseManager.InsertMeasurementRateSettingsButtonState(5,
-            new VCNL36828P.VCNL36828P_Models.VCNL36828P_ButtonState_Database()
+            VCNL36828P.VCNL36828P_SensorOnly.VCNL36828P_Models.VCNL36828P_SensorOnly_ButtonState_DatabaseManager.InsertMeasurementRateSettingsButtonState(5,
+            new VCNL36828P.VCNL36828P_SensorOnly.VCNL36828P_Models.VCNL36828P_SensorOnly_ButtonState_Database()
             { Index = 5, ButtonName = "PSSPERIOD_6_25ms", ButtonValue = "false" });
-            VCNL36828P.VCNL36828P_Models.VCNL36828P_ButtonState_DatabaseManager.InsertMeasurementRateSettingsButtonState(6,
-            new VCNL36828P.VCNL36828P_Models.VCNL36828P_ButtonState_Database()
+            VCNL36828P.VCNL36828P_SensorOnly.VCNL36828P_Models.VCNL36828P_SensorOnly_ButtonState_DatabaseManager.InsertMeasurementRateSettingsButtonState(6,
+            new VCNL36828P.VCNL36828P_SensorOnly.VCNL36828P_Models.VCNL36828P_SensorOnly_ButtonState_Database()
             { Index = 6, ButtonName = "PSSPERIOD_12_5ms", ButtonValue = "true" });
-            VCNL36828P.VCNL36828P_Models.VCNL36828P_ButtonState_DatabaseManager.InsertMeasurementRateSettingsButtonState(7,
-            new VCNL36828P.VCNL36828P_Models.VCNL36828P_ButtonState_Database()
+            VCNL36828P.VCNL36828P_SensorOnly.VCNL36828P_Models.VCNL36828P_SensorOnly_ButtonState_DatabaseManager.InsertMeasurementRateSettingsButtonState(7,
+            new VCNL36828P.VCNL36828P_SensorOnly.VCNL36828P_Models.VCNL36828P_SensorOnly_ButtonState_Database()
             { Index = 7, ButtonName = "PSSPERIOD_25ms", ButtonValue = "false" });
 
             /* SoftwareLibrary Call */
@@ -668,23 +668,23 @@ namespace VCNL36828P.ViewModels
             ButtonChecked_VCNL36828P_MeasurementRateSettingsView_PSSPERIOD_25ms = "true";
 
             //Remove all Buttons state in the Database
-            VCNL36828P.VCNL36828P_Models.VCNL36828P_ButtonState_DatabaseManager.RemoveMeasurementRateSettingsButtonState(4);
-            VCNL36828P.VCNL36828P_Models.VCNL36828P_ButtonState_DatabaseManager.RemoveMeasurementRateSettingsButtonState(4);
-            VCNL36828P.VCNL36828P_Models.VCNL36828P_ButtonState_DatabaseManager.RemoveMeasurementRateSettingsButtonState(4);
-            VCNL36828P.VCNL36828P_Models.VCNL36828P_ButtonState_DatabaseManager.RemoveMeasurementRateSettingsButtonState(4);
+            VCNL36828P.VCNL36828P_SensorOnly.VCNL36828P_Models.VCNL36828P_SensorOnly_ButtonState_DatabaseManager.RemoveMeasurementRateSettingsButtonState(4);
+            VCNL36828P.VCNL36828P_SensorOnly.VCNL36828P_Models.VCNL36828P_SensorOnly_ButtonState_DatabaseManager.RemoveMeasurementRateSettingsButtonState(4);
+            VCNL36828P.VCNL36828P_SensorOnly.VCNL36828P_Models.VCNL36828P_SensorOnly_ButtonState_DatabaseManager.RemoveMeasurementRateSettingsButtonState(4);
+            VCNL36828P.VCNL36828P_SensorOnly.VCNL36828P_Models.VCNL36828P_SensorOnly_ButtonState_DatabaseManager.RemoveMeasurementRateSettingsButtonState(4);
 
             //Add the Buttons state in the Database
-            VCNL36828P.VCNL36828P_Models.VCNL36828P_ButtonState_DatabaseManager.InsertMeasurementRateSettingsButtonState(4,
-            new VCNL36828P.VCNL36828P_Models.VCNL36828P_ButtonState_Database()
+            VCNL36828P.VCNL36828P_SensorOnly.VCNL36828P_Models.VCNL36828P_SensorOnly_ButtonState_DatabaseManager.InsertMeasurementRateSettingsButtonState(4,
+            new VCNL36828P.VCNL36828P_SensorOnly.VCNL36828P_Models.VCNL36828P_SensorOnly_ButtonState_Database()
             { Index = 4, ButtonName = "PSSPERIOD_Dis", ButtonValue = "false" });
-            VCNL36828P.VCNL36828P_Models.VCNL36828P_ButtonState_DatabaseManager.InsertMeasurementRateSettingsButtonState(5,
-            new VCNL36828P.VCNL36828P_Models.VCNL36828P_ButtonState_Database()
+            VCNL36828P.VCNL36828P_SensorOnly.VCNL36828P_Models.VCNL36828P_SensorOnly_ButtonState_DatabaseManager.InsertMeasurementRateSettingsButtonState(5,
+            new VCNL36828P.VCNL36828P_SensorOnly.VCNL36828P_Models.VCNL36828P_SensorOnly_ButtonState_Database()
             { Index = 5, ButtonName = "PSSPERIOD_6_25ms", ButtonValue = "false" });
-            VCNL36828P.VCNL36828P_Models.VCNL36828P_ButtonState_DatabaseManager.InsertMeasurementRateSettingsButtonState(6,
-            new VCNL36828P.VCNL36828P_Models.VCNL36828P_ButtonState_Database()
+            VCNL36828P.VCNL36828P_SensorOnly.VCNL36828P_Models.VCNL36828P_SensorOnly_ButtonState_DatabaseManager.InsertMeasurementRateSettingsButtonState(6,
+            new VCNL36828P.VCNL36828P_SensorOnly.VCNL36828P_Models.VCNL36828P_SensorOnly_ButtonState_Database()
             { Index = 6, ButtonName = "PSSPERIOD_12_5ms", ButtonValue = "false" });
-            VCNL36828P.VCNL36828P_Models.VCNL36828P_ButtonState_DatabaseManager.InsertMeasurementRateSettingsButtonState(7,
-            new VCNL36828P.VCNL36828P_Models.VCNL36828P_ButtonState_Database()
+            VCNL36828P.VCNL36828P_SensorOnly.VCNL36828P_Models.VCNL36828P_SensorOnly_ButtonState_DatabaseManager.InsertMeasurementRateSettingsButtonState(7,
+            new VCNL36828P.VCNL36828P_SensorOnly.VCNL36828P_Models.VCNL36828P_SensorOnly_ButtonState_Database()
             { Index = 7, ButtonName = "PSSPERIOD_25ms", ButtonValue = "true" });
 
             /* SoftwareLibrary Call */
@@ -711,7 +711,7 @@ namespace VCNL36828P.ViewModels
         private void UpdateVCNL36828P_SlaveAddress_MeasurementRateSettings() //This method allows update the SelectedSlaveAddress_VCNL36828P. Call this method to refresh the selection made
         {
             //Correct value in SlaveAddress_VCNL36828P
-            SlaveAddress_VCNL36828P = VCNL36828P.VCNL36828P_Models.VCNL36828P_SlaveAddress_DatabaseManager.GetVCNL36828PSlaveAddress();
+            SlaveAddress_VCNL36828P = VCNL36828P.VCNL36828P_SensorOnly.VCNL36828P_Models.VCNL36828P_SensorOnly_SlaveAddress_DatabaseManager.GetVCNL36828PSlaveAddress();
             // Only the first slave address record is read. It carries the current sensor name and
             // its on flag.
             SelectedSensor_VCNL36828P = SlaveAddress_VCNL36828P[0].VCNL36828PSlaveAddress_Name;

@@ -3,15 +3,15 @@ using System.Collections.ObjectModel;
 using System.IO;
 using System.Reflection;
 using System.Windows.Input;
-using VCNL36828P.VCNL36828P_Models;
+using VCNL36828P.VCNL36828P_SensorOnly.VCNL36828P_Models;
 
-namespace VCNL36828P.ViewModels
+namespace VCNL36828P.VCNL36828P_SensorOnly.VCNL36828P_ViewModels
 {
     /// <summary>
     /// Writes the recorded 0x60 and 0x51 proximity readings as semicolon-separated rows into a file
     /// whose folder and name the user can edit.
     /// </summary>
-    public class VCNL36828P_Export_ViewModel : ViewModelBase
+    public class VCNL36828P_SensorOnly_Export_ViewModel : VCNL36828P_SensorOnly_ViewModelBase
     {
         private string _set_VCNL36828P_ExportView_LogDirectoryPath;
         private string _set_VCNL36828P_ExportView_LogFileName;
@@ -36,19 +36,19 @@ namespace VCNL36828P.ViewModels
         // Measurement data for Prox 0x60 
         private UInt16 ProxData_0x60_VCNL36828P;
         private int MeasurementNumber_0x60_VCNL36828P;
-        private ObservableCollection<VCNL36828P_MeasurementData_0x60_Database> ProxDatabase_0x60_VCNL36828P { get; set; }
+        private ObservableCollection<VCNL36828P_SensorOnly_MeasurementData_0x60_Database> ProxDatabase_0x60_VCNL36828P { get; set; }
 
         // Measurement data for Prox 0x51 
         private UInt16 ProxData_0x51_VCNL36828P;
         private int MeasurementNumber_0x51_VCNL36828P;
-        private ObservableCollection<VCNL36828P_MeasurementData_0x51_Database> ProxDatabase_0x51_VCNL36828P { get; set; }
+        private ObservableCollection<VCNL36828P_SensorOnly_MeasurementData_0x51_Database> ProxDatabase_0x51_VCNL36828P { get; set; }
 
         public ICommand Set_VCNL36828P_ExportData { get; }
 
 
-        public VCNL36828P_Export_ViewModel()
+        public VCNL36828P_SensorOnly_Export_ViewModel()
         {
-            Set_VCNL36828P_ExportData = new ViewModelCommand(Execute_Set_VCNL36828P_ExportData);
+            Set_VCNL36828P_ExportData = new VCNL36828P_SensorOnly_ViewModelCommand(Execute_Set_VCNL36828P_ExportData);
 
             // Ends in a backslash because the file name is appended to it directly, with no
             // separator added.
@@ -115,17 +115,17 @@ namespace VCNL36828P.ViewModels
 
             // The row count comes from the 0x60 store only. The 0x51 list is read with the same
             // index, so it must hold at least as many rows, and rows are paired by position.
-            rows = VCNL36828P_MeasurementData_0x60_DatabaseManager.GetRowsFullMeasurementData();
+            rows = VCNL36828P_SensorOnly_MeasurementData_0x60_DatabaseManager.GetRowsFullMeasurementData();
 
             for (int i = 0; i < rows; i++)
             {
                 // Both stores are fetched again on every iteration, so each row reads the current
                 // full list.
-                ProxDatabase_0x60_VCNL36828P = VCNL36828P_MeasurementData_0x60_DatabaseManager.GetFullMeasurementData();
+                ProxDatabase_0x60_VCNL36828P = VCNL36828P_SensorOnly_MeasurementData_0x60_DatabaseManager.GetFullMeasurementData();
                 ProxData_0x60_VCNL36828P = ProxDatabase_0x60_VCNL36828P[i].ProxDataSensor_0x60_VCNL36828P;
                 MeasurementNumber_0x60_VCNL36828P = ProxDatabase_0x60_VCNL36828P[i].MeasurementNumber_0x60_VCNL36828P;
 
-                ProxDatabase_0x51_VCNL36828P = VCNL36828P_MeasurementData_0x51_DatabaseManager.GetFullMeasurementData();
+                ProxDatabase_0x51_VCNL36828P = VCNL36828P_SensorOnly_MeasurementData_0x51_DatabaseManager.GetFullMeasurementData();
                 ProxData_0x51_VCNL36828P = ProxDatabase_0x51_VCNL36828P[i].ProxDataSensor_0x51_VCNL36828P;
                 MeasurementNumber_0x51_VCNL36828P = ProxDatabase_0x51_VCNL36828P[i].MeasurementNumber_0x51_VCNL36828P;
 

@@ -9,24 +9,24 @@ using Microsoft.Research.DynamicDataDisplay;
 using Microsoft.Research.DynamicDataDisplay.Charts;
 using Microsoft.Research.DynamicDataDisplay.DataSources;
 using System.Collections.ObjectModel;
-using VCNL36828P.VCNL36828P_Models;
+using VCNL36828P.VCNL36828P_SensorOnly.VCNL36828P_Models;
 
-namespace VCNL36828P.VCNL36828P_Views
+namespace VCNL36828P.VCNL36828P_SensorOnly.VCNL36828P_Views
 {
-    public partial class VCNL36828P_ProximityGraph_View : UserControl
+    public partial class VCNL36828P_SensorOnly_ProximityGraph_View : UserControl
     {
-        private DataPointCollection_0x60_VCNL36828P DataPointCollection_0x60_VCNL36828P = null;
-        private DataPointCollection_0x51_VCNL36828P DataPointCollection_0x51_VCNL36828P = null;
-        private DataPointCollection_PSTHDL_VCNL36828P DataPointCollection_PSTHDL_VCNL36828P = null;
-        private DataPointCollection_PSTHDH_VCNL36828P DataPointCollection_PSTHDH_VCNL36828P = null;
+        private DataPointCollection_0x60_SensorOnly_VCNL36828P DataPointCollection_0x60_SensorOnly_VCNL36828P = null;
+        private DataPointCollection_0x51_SensorOnly_VCNL36828P DataPointCollection_0x51_SensorOnly_VCNL36828P = null;
+        private DataPointCollection_PSTHDL_SensorOnly_VCNL36828P DataPointCollection_PSTHDL_SensorOnly_VCNL36828P = null;
+        private DataPointCollection_PSTHDH_SensorOnly_VCNL36828P DataPointCollection_PSTHDH_SensorOnly_VCNL36828P = null;
         private DispatcherTimer GraphTimer_VCNL36828P = null;
-        private ObservableCollection<VCNL36828P_SlaveAddress_Database> SlaveAddress_VCNL36828P { get; set; }
-        private ObservableCollection<VCNL36828P_MeasurementData_0x60_Database> ProxDatabase_0x60_VCNL36828P { get; set; }
-        private ObservableCollection<VCNL36828P_MeasurementData_0x51_Database> ProxDatabase_0x51_VCNL36828P { get; set; }
-        private ObservableCollection<VCNL36828P_ButtonState_Database> ProximityModeButtonState_VCNL36828P { get; set; }
-        private ObservableCollection<VCNL36828P_ButtonState_Database> MeasurementRateButtonState_VCNL36828P { get; set; }
-        private ObservableCollection<VCNL36828P_ButtonState_Database> ResetButtonState_VCNL36828P { get; set; }
-        private ObservableCollection<VCNL36828P_ButtonState_Database> ProximityGraphButtonState_VCNL36828P { get; set; }
+        private ObservableCollection<VCNL36828P_SensorOnly_SlaveAddress_Database> SlaveAddress_VCNL36828P { get; set; }
+        private ObservableCollection<VCNL36828P_SensorOnly_MeasurementData_0x60_Database> ProxDatabase_0x60_VCNL36828P { get; set; }
+        private ObservableCollection<VCNL36828P_SensorOnly_MeasurementData_0x51_Database> ProxDatabase_0x51_VCNL36828P { get; set; }
+        private ObservableCollection<VCNL36828P_SensorOnly_ButtonState_Database> ProximityModeButtonState_VCNL36828P { get; set; }
+        private ObservableCollection<VCNL36828P_SensorOnly_ButtonState_Database> MeasurementRateButtonState_VCNL36828P { get; set; }
+        private ObservableCollection<VCNL36828P_SensorOnly_ButtonState_Database> ResetButtonState_VCNL36828P { get; set; }
+        private ObservableCollection<VCNL36828P_SensorOnly_ButtonState_Database> ProximityGraphButtonState_VCNL36828P { get; set; }
         private string CurrentProximityMode_VCNL36828P = "Auto Mode";
         private string SelectedProximityMode_VCNL36828P = "Auto Mode";
         private ushort ProxData_0x60_VCNL36828P;
@@ -65,7 +65,7 @@ namespace VCNL36828P.VCNL36828P_Views
         private string ResetToDeafult_VCNL36828P = null;
         private string ProximityGraphButton_VCNL36828P = null;
 
-        public VCNL36828P_ProximityGraph_View()
+        public VCNL36828P_SensorOnly_ProximityGraph_View()
         {
             InitializeComponent();
             InitializeGraph_VCNL36828P();
@@ -78,25 +78,25 @@ namespace VCNL36828P.VCNL36828P_Views
         /// </summary>
         public void InitializeGraph_VCNL36828P()
         {
-            DataPointCollection_0x60_VCNL36828P = new DataPointCollection_0x60_VCNL36828P();
-            DataPointCollection_0x51_VCNL36828P = new DataPointCollection_0x51_VCNL36828P();
-            DataPointCollection_PSTHDL_VCNL36828P = new DataPointCollection_PSTHDL_VCNL36828P();
-            DataPointCollection_PSTHDH_VCNL36828P = new DataPointCollection_PSTHDH_VCNL36828P();
+            DataPointCollection_0x60_SensorOnly_VCNL36828P = new DataPointCollection_0x60_SensorOnly_VCNL36828P();
+            DataPointCollection_0x51_SensorOnly_VCNL36828P = new DataPointCollection_0x51_SensorOnly_VCNL36828P();
+            DataPointCollection_PSTHDL_SensorOnly_VCNL36828P = new DataPointCollection_PSTHDL_SensorOnly_VCNL36828P();
+            DataPointCollection_PSTHDH_SensorOnly_VCNL36828P = new DataPointCollection_PSTHDH_SensorOnly_VCNL36828P();
             GraphTimer_VCNL36828P = new DispatcherTimer();
             // The interval starts from SelectedPS_PERIOD. It is rewritten on every read of the
             // measurement period, so a changed rate takes effect from the next tick.
             GraphTimer_VCNL36828P.Interval = TimeSpan.FromMilliseconds(SelectedPS_PERIOD_VCNL36828P);
             GraphTimer_VCNL36828P.Tick += GraphTimerTick_VCNL36828P;
-            var IavgGraph_VCNL36828P = new EnumerableDataSource<DataPoint_0x60_VCNL36828P>(DataPointCollection_0x60_VCNL36828P);
+            var IavgGraph_VCNL36828P = new EnumerableDataSource<DataPoint_0x60_SensorOnly_VCNL36828P>(DataPointCollection_0x60_SensorOnly_VCNL36828P);
             IavgGraph_VCNL36828P.SetXMapping(x => x.MeasurementData_VCNL36828P);
             IavgGraph_VCNL36828P.SetYMapping(y => y.ProximityData_VCNL36828P);
-            var IavgGraph_0x51_VCNL36828P = new EnumerableDataSource<DataPoint_0x51_VCNL36828P>(DataPointCollection_0x51_VCNL36828P);
+            var IavgGraph_0x51_VCNL36828P = new EnumerableDataSource<DataPoint_0x51_SensorOnly_VCNL36828P>(DataPointCollection_0x51_SensorOnly_VCNL36828P);
             IavgGraph_0x51_VCNL36828P.SetXMapping(x => x.MeasurementData_VCNL36828P);
             IavgGraph_0x51_VCNL36828P.SetYMapping(y => y.ProximityData_VCNL36828P);
-            var IavgGraph_PSTHDL_VCNL36828P = new EnumerableDataSource<DataPoint_PSTHDL_VCNL36828P>(DataPointCollection_PSTHDL_VCNL36828P);
+            var IavgGraph_PSTHDL_VCNL36828P = new EnumerableDataSource<DataPoint_PSTHDL_SensorOnly_VCNL36828P>(DataPointCollection_PSTHDL_SensorOnly_VCNL36828P);
             IavgGraph_PSTHDL_VCNL36828P.SetXMapping(x => x.MeasurementData_VCNL36828P);
             IavgGraph_PSTHDL_VCNL36828P.SetYMapping(y => y.PSTHDLData_VCNL36828P);
-            var IavgGraph_PSTHDH_VCNL36828P = new EnumerableDataSource<DataPoint_PSTHDH_VCNL36828P>(DataPointCollection_PSTHDH_VCNL36828P);
+            var IavgGraph_PSTHDH_VCNL36828P = new EnumerableDataSource<DataPoint_PSTHDH_SensorOnly_VCNL36828P>(DataPointCollection_PSTHDH_SensorOnly_VCNL36828P);
             IavgGraph_PSTHDH_VCNL36828P.SetXMapping(x => x.MeasurementData_VCNL36828P);
             IavgGraph_PSTHDH_VCNL36828P.SetYMapping(y => y.PSTHDHData_VCNL36828P);
             // The X axis is the measurement number and the Y axis is the proximity or threshold
@@ -122,17 +122,17 @@ namespace VCNL36828P.VCNL36828P_Views
             // by the measurement query in the sensor branches. Each value is copied into its own
             // field right after it is read, so the order of these reads matters. Index 0 must
             // exist, or the tick throws.
-            ProxDatabase_0x60_VCNL36828P = VCNL36828P_MeasurementData_0x60_DatabaseManager.GetPSTHDLData();
+            ProxDatabase_0x60_VCNL36828P = VCNL36828P_SensorOnly_MeasurementData_0x60_DatabaseManager.GetPSTHDLData();
             PSTHDLData_0x60_VCNL36828P = ProxDatabase_0x60_VCNL36828P[0].ProxDataSensor_0x60_VCNL36828P;
             PSTHDLDataReady_0x60_VCNL36828P = ProxDatabase_0x60_VCNL36828P[0].ProxDataReady_0x60_VCNL36828P;
 
-            ProxDatabase_0x60_VCNL36828P = VCNL36828P_MeasurementData_0x60_DatabaseManager.GetPSTHDHData();
+            ProxDatabase_0x60_VCNL36828P = VCNL36828P_SensorOnly_MeasurementData_0x60_DatabaseManager.GetPSTHDHData();
             PSTHDHData_0x60_VCNL36828P = ProxDatabase_0x60_VCNL36828P[0].ProxDataSensor_0x60_VCNL36828P;
             PSTHDHDataReady_0x60_VCNL36828P = ProxDatabase_0x60_VCNL36828P[0].ProxDataReady_0x60_VCNL36828P;
 
             if (SelectedSensor_VCNL36828P == "Sensor1 - 0x60" && SlaveAddressState_VCNL36828P == true)
             {
-                ProxDatabase_0x60_VCNL36828P = VCNL36828P_MeasurementData_0x60_DatabaseManager.GetMeasurementData();
+                ProxDatabase_0x60_VCNL36828P = VCNL36828P_SensorOnly_MeasurementData_0x60_DatabaseManager.GetMeasurementData();
                 ProxData_0x60_VCNL36828P = ProxDatabase_0x60_VCNL36828P[0].ProxDataSensor_0x60_VCNL36828P;
                 MeasurementNumber_0x60_VCNL36828P = ProxDatabase_0x60_VCNL36828P[0].MeasurementNumber_0x60_VCNL36828P;
                 ProxDataReady_0x60_VCNL36828P = ProxDatabase_0x60_VCNL36828P[0].ProxDataReady_0x60_VCNL36828P;
@@ -142,14 +142,14 @@ namespace VCNL36828P.VCNL36828P_Views
                 // any value is not ready, the tick adds nothing.
                 if (ProxDataReady_0x60_VCNL36828P == "Ready" && PSTHDLDataReady_0x60_VCNL36828P == "Ready" && PSTHDHDataReady_0x60_VCNL36828P == "Ready")
                 {
-                    DataPointCollection_0x60_VCNL36828P.Add(new DataPoint_0x60_VCNL36828P(ProxData_0x60_VCNL36828P, MeasurementNumber_0x60_VCNL36828P));
-                    DataPointCollection_PSTHDL_VCNL36828P.Add(new DataPoint_PSTHDL_VCNL36828P(PSTHDLData_0x60_VCNL36828P, MeasurementNumber_0x60_VCNL36828P));
-                    DataPointCollection_PSTHDH_VCNL36828P.Add(new DataPoint_PSTHDH_VCNL36828P(PSTHDHData_0x60_VCNL36828P, MeasurementNumber_0x60_VCNL36828P));
+                    DataPointCollection_0x60_SensorOnly_VCNL36828P.Add(new DataPoint_0x60_SensorOnly_VCNL36828P(ProxData_0x60_VCNL36828P, MeasurementNumber_0x60_VCNL36828P));
+                    DataPointCollection_PSTHDL_SensorOnly_VCNL36828P.Add(new DataPoint_PSTHDL_SensorOnly_VCNL36828P(PSTHDLData_0x60_VCNL36828P, MeasurementNumber_0x60_VCNL36828P));
+                    DataPointCollection_PSTHDH_SensorOnly_VCNL36828P.Add(new DataPoint_PSTHDH_SensorOnly_VCNL36828P(PSTHDHData_0x60_VCNL36828P, MeasurementNumber_0x60_VCNL36828P));
                 }
             }
             else if (SelectedSensor_VCNL36828P == "Sensor2 - 0x51" && SlaveAddressState_VCNL36828P == true)
             {
-                ProxDatabase_0x51_VCNL36828P = VCNL36828P_MeasurementData_0x51_DatabaseManager.GetMeasurementData();
+                ProxDatabase_0x51_VCNL36828P = VCNL36828P_SensorOnly_MeasurementData_0x51_DatabaseManager.GetMeasurementData();
                 ProxData_0x51_VCNL36828P = ProxDatabase_0x51_VCNL36828P[0].ProxDataSensor_0x51_VCNL36828P;
                 MeasurementNumber_0x51_VCNL36828P = ProxDatabase_0x51_VCNL36828P[0].MeasurementNumber_0x51_VCNL36828P;
                 ProxDataReady_0x51_VCNL36828P = ProxDatabase_0x51_VCNL36828P[0].ProxDataReady_0x51_VCNL36828P;
@@ -158,17 +158,17 @@ namespace VCNL36828P.VCNL36828P_Views
                 // placed on the 0x51 measurement number.
                 if (ProxDataReady_0x51_VCNL36828P == "Ready" && PSTHDLDataReady_0x60_VCNL36828P == "Ready" && PSTHDHDataReady_0x60_VCNL36828P == "Ready")
                 {
-                    DataPointCollection_0x51_VCNL36828P.Add(new DataPoint_0x51_VCNL36828P(ProxData_0x51_VCNL36828P, MeasurementNumber_0x51_VCNL36828P));
-                    DataPointCollection_PSTHDL_VCNL36828P.Add(new DataPoint_PSTHDL_VCNL36828P(PSTHDLData_0x60_VCNL36828P, MeasurementNumber_0x51_VCNL36828P));
-                    DataPointCollection_PSTHDH_VCNL36828P.Add(new DataPoint_PSTHDH_VCNL36828P(PSTHDHData_0x60_VCNL36828P, MeasurementNumber_0x51_VCNL36828P));
+                    DataPointCollection_0x51_SensorOnly_VCNL36828P.Add(new DataPoint_0x51_SensorOnly_VCNL36828P(ProxData_0x51_VCNL36828P, MeasurementNumber_0x51_VCNL36828P));
+                    DataPointCollection_PSTHDL_SensorOnly_VCNL36828P.Add(new DataPoint_PSTHDL_SensorOnly_VCNL36828P(PSTHDLData_0x60_VCNL36828P, MeasurementNumber_0x51_VCNL36828P));
+                    DataPointCollection_PSTHDH_SensorOnly_VCNL36828P.Add(new DataPoint_PSTHDH_SensorOnly_VCNL36828P(PSTHDHData_0x60_VCNL36828P, MeasurementNumber_0x51_VCNL36828P));
                 }
             }
             else if (SelectedSensor_VCNL36828P == "Both Sensors - 0x60 - 0x51" && SlaveAddressState_VCNL36828P == true)
             {
-                ProxDatabase_0x60_VCNL36828P = VCNL36828P_MeasurementData_0x60_DatabaseManager.GetMeasurementData();
+                ProxDatabase_0x60_VCNL36828P = VCNL36828P_SensorOnly_MeasurementData_0x60_DatabaseManager.GetMeasurementData();
                 ProxData_0x60_VCNL36828P = ProxDatabase_0x60_VCNL36828P[0].ProxDataSensor_0x60_VCNL36828P;
                 MeasurementNumber_0x60_VCNL36828P = ProxDatabase_0x60_VCNL36828P[0].MeasurementNumber_0x60_VCNL36828P;
-                ProxDatabase_0x51_VCNL36828P = VCNL36828P_MeasurementData_0x51_DatabaseManager.GetMeasurementData();
+                ProxDatabase_0x51_VCNL36828P = VCNL36828P_SensorOnly_MeasurementData_0x51_DatabaseManager.GetMeasurementData();
                 ProxData_0x51_VCNL36828P = ProxDatabase_0x51_VCNL36828P[0].ProxDataSensor_0x51_VCNL36828P;
                 MeasurementNumber_0x51_VCNL36828P = ProxDatabase_0x51_VCNL36828P[0].MeasurementNumber_0x51_VCNL36828P;
                 ProxDataReady_0x60_VCNL36828P = ProxDatabase_0x60_VCNL36828P[0].ProxDataReady_0x60_VCNL36828P;
@@ -179,10 +179,10 @@ namespace VCNL36828P.VCNL36828P_Views
                 // 0x60 measurement number.
                 if (ProxDataReady_0x60_VCNL36828P == "Ready" && ProxDataReady_0x51_VCNL36828P == "Ready")
                 {
-                    DataPointCollection_0x60_VCNL36828P.Add(new DataPoint_0x60_VCNL36828P(ProxData_0x60_VCNL36828P, MeasurementNumber_0x60_VCNL36828P));
-                    DataPointCollection_0x51_VCNL36828P.Add(new DataPoint_0x51_VCNL36828P(ProxData_0x51_VCNL36828P, MeasurementNumber_0x51_VCNL36828P));
-                    DataPointCollection_PSTHDL_VCNL36828P.Add(new DataPoint_PSTHDL_VCNL36828P(PSTHDLData_0x60_VCNL36828P, MeasurementNumber_0x60_VCNL36828P));
-                    DataPointCollection_PSTHDH_VCNL36828P.Add(new DataPoint_PSTHDH_VCNL36828P(PSTHDHData_0x60_VCNL36828P, MeasurementNumber_0x60_VCNL36828P));
+                    DataPointCollection_0x60_SensorOnly_VCNL36828P.Add(new DataPoint_0x60_SensorOnly_VCNL36828P(ProxData_0x60_VCNL36828P, MeasurementNumber_0x60_VCNL36828P));
+                    DataPointCollection_0x51_SensorOnly_VCNL36828P.Add(new DataPoint_0x51_SensorOnly_VCNL36828P(ProxData_0x51_VCNL36828P, MeasurementNumber_0x51_VCNL36828P));
+                    DataPointCollection_PSTHDL_SensorOnly_VCNL36828P.Add(new DataPoint_PSTHDL_SensorOnly_VCNL36828P(PSTHDLData_0x60_VCNL36828P, MeasurementNumber_0x60_VCNL36828P));
+                    DataPointCollection_PSTHDH_SensorOnly_VCNL36828P.Add(new DataPoint_PSTHDH_SensorOnly_VCNL36828P(PSTHDHData_0x60_VCNL36828P, MeasurementNumber_0x60_VCNL36828P));
                 }
             }
 
@@ -208,7 +208,7 @@ namespace VCNL36828P.VCNL36828P_Views
                 CurrentPS_PERIOD_VCNL36828P = SelectedPS_PERIOD_VCNL36828P;
             }
 
-            ResetButtonState_VCNL36828P = VCNL36828P_ButtonState_DatabaseManager.GetResetSettingsButtonState();
+            ResetButtonState_VCNL36828P = VCNL36828P_SensorOnly_ButtonState_DatabaseManager.GetResetSettingsButtonState();
             // Entry 1 of the reset-settings list is the flag for this view. After the reset it is
             // written back as "false" so the next tick does not reset again.
             ResetToDeafult_VCNL36828P = ResetButtonState_VCNL36828P[1].ButtonValue;
@@ -221,11 +221,11 @@ namespace VCNL36828P.VCNL36828P_Views
                 VCNL36828P_ProximityGraphView_Plottersensor.Children.RemoveAll(typeof(LineGraph));
                 InitializeGraph_VCNL36828P();
                 MeasurementStatus_VCNL36828P = false;
-                VCNL36828P_ButtonState_DatabaseManager.RemoveResetSettingsButtonState(1);
-                VCNL36828P_ButtonState_DatabaseManager.InsertResetSettingsButtonState(1, new VCNL36828P_ButtonState_Database { Index = 1, ButtonName = "ResetProximityGraph_View", ButtonValue = "false" });
+                VCNL36828P_SensorOnly_ButtonState_DatabaseManager.RemoveResetSettingsButtonState(1);
+                VCNL36828P_SensorOnly_ButtonState_DatabaseManager.InsertResetSettingsButtonState(1, new VCNL36828P_SensorOnly_ButtonState_Database { Index = 1, ButtonName = "ResetProximityGraph_View", ButtonValue = "false" });
             }
 
-            ProximityGraphButtonState_VCNL36828P = VCNL36828P_ButtonState_DatabaseManager.GetProximityGraphButtonState();
+            ProximityGraphButtonState_VCNL36828P = VCNL36828P_SensorOnly_ButtonState_DatabaseManager.GetProximityGraphButtonState();
             ProximityGraphButton_VCNL36828P = ProximityGraphButtonState_VCNL36828P[0].ButtonValue;
 
             // The ProximityGraph flag is not cleared in the tick. While it stays "true", every
@@ -254,7 +254,7 @@ namespace VCNL36828P.VCNL36828P_Views
             GetCurrentSlaveAddress_ProximityGraph_VCNL36828P();
             GetCurrentProximity_ProximityGraph_VCNL36828P();
             GetCurrentMeasurementPeriod_ProximityGraph_VCNL36828P();
-            ResetButtonState_VCNL36828P = VCNL36828P_ButtonState_DatabaseManager.GetResetSettingsButtonState();
+            ResetButtonState_VCNL36828P = VCNL36828P_SensorOnly_ButtonState_DatabaseManager.GetResetSettingsButtonState();
             ResetToDeafult_VCNL36828P = ResetButtonState_VCNL36828P[1].ButtonValue;
 
             if (ResetToDeafult_VCNL36828P == "true")
@@ -266,11 +266,11 @@ namespace VCNL36828P.VCNL36828P_Views
                 MeasurementNumber_0x60_VCNL36828P = 0;
                 MeasurementNumber_0x51_VCNL36828P = 0;
                 MeasurementStatus_VCNL36828P = false;
-                VCNL36828P_ButtonState_DatabaseManager.RemoveResetSettingsButtonState(1);
-                VCNL36828P_ButtonState_DatabaseManager.InsertResetSettingsButtonState(1, new VCNL36828P_ButtonState_Database { Index = 1, ButtonName = "ResetProximityGraph_View", ButtonValue = "false" });
+                VCNL36828P_SensorOnly_ButtonState_DatabaseManager.RemoveResetSettingsButtonState(1);
+                VCNL36828P_SensorOnly_ButtonState_DatabaseManager.InsertResetSettingsButtonState(1, new VCNL36828P_SensorOnly_ButtonState_Database { Index = 1, ButtonName = "ResetProximityGraph_View", ButtonValue = "false" });
             }
 
-            ProximityGraphButtonState_VCNL36828P = VCNL36828P_ButtonState_DatabaseManager.GetProximityGraphButtonState();
+            ProximityGraphButtonState_VCNL36828P = VCNL36828P_SensorOnly_ButtonState_DatabaseManager.GetProximityGraphButtonState();
             ProximityGraphButton_VCNL36828P = ProximityGraphButtonState_VCNL36828P[0].ButtonValue;
 
             if (ProximityGraphButton_VCNL36828P == "true")
@@ -281,8 +281,8 @@ namespace VCNL36828P.VCNL36828P_Views
                 MeasurementStatus_VCNL36828P = false;
                 // This consumes the ProximityGraph clear flag that the tick leaves set, by
                 // replacing entry 0 with "false".
-                VCNL36828P_ButtonState_DatabaseManager.RemoveProximityGraphButtonState(0);
-                VCNL36828P_ButtonState_DatabaseManager.InsertProximityGraphButtonState(0, new VCNL36828P_ButtonState_Database { Index = 0, ButtonName = "ProximityGraph", ButtonValue = "false" });
+                VCNL36828P_SensorOnly_ButtonState_DatabaseManager.RemoveProximityGraphButtonState(0);
+                VCNL36828P_SensorOnly_ButtonState_DatabaseManager.InsertProximityGraphButtonState(0, new VCNL36828P_SensorOnly_ButtonState_Database { Index = 0, ButtonName = "ProximityGraph", ButtonValue = "false" });
             }
 
             if (MeasurementStatus_VCNL36828P == false)
@@ -361,7 +361,7 @@ namespace VCNL36828P.VCNL36828P_Views
             // Only entry 0 of the slave-address list is read. If the state flag is false, or the
             // name matches none of the three known strings, the earlier address and the
             // both-sensors flag are kept.
-            SlaveAddress_VCNL36828P = VCNL36828P_SlaveAddress_DatabaseManager.GetVCNL36828PSlaveAddress();
+            SlaveAddress_VCNL36828P = VCNL36828P_SensorOnly_SlaveAddress_DatabaseManager.GetVCNL36828PSlaveAddress();
             SelectedSensor_VCNL36828P = SlaveAddress_VCNL36828P[0].VCNL36828PSlaveAddress_Name;
             SlaveAddressState_VCNL36828P = SlaveAddress_VCNL36828P[0].VCNL36828PSlaveAddress_Value;
 
@@ -387,7 +387,7 @@ namespace VCNL36828P.VCNL36828P_Views
         {
             // Entries 0 to 2 are Auto, AF Single and AF Continuous, checked in that order, so the
             // first "true" wins. If none is "true", the previous mode is kept.
-            ProximityModeButtonState_VCNL36828P = VCNL36828P_ButtonState_DatabaseManager.GetBasicInitializationButtonState();
+            ProximityModeButtonState_VCNL36828P = VCNL36828P_SensorOnly_ButtonState_DatabaseManager.GetBasicInitializationButtonState();
             ProximityMode_AutoMode_VCNL36828P = ProximityModeButtonState_VCNL36828P[0].ButtonValue;
             ProximityMode_AFModeSingle_VCNL36828P = ProximityModeButtonState_VCNL36828P[1].ButtonValue;
             ProximityMode_AFModeContinuous_VCNL36828P = ProximityModeButtonState_VCNL36828P[2].ButtonValue;
@@ -403,7 +403,7 @@ namespace VCNL36828P.VCNL36828P_Views
         //Read PS_PERIOD settings for vcnl36828p from database
         private void GetCurrentMeasurementPeriod_ProximityGraph_VCNL36828P()
         {
-            MeasurementRateButtonState_VCNL36828P = VCNL36828P_ButtonState_DatabaseManager.GetMeasurementRateSettingsButtonState();
+            MeasurementRateButtonState_VCNL36828P = VCNL36828P_SensorOnly_ButtonState_DatabaseManager.GetMeasurementRateSettingsButtonState();
             // Entries 0 to 3 are the PS_PERIOD choices, 4 is the SPERIOD disable flag, and 5 to 7
             // are the SPERIOD choices. The disable flag decides which group applies. For example,
             // 100ms "true" with disable "true" gives a 100 ms interval, and 12.5ms "true" with

@@ -3,31 +3,31 @@ using System.Collections.ObjectModel;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Media;
-using VCNL36828P.VCNL36828P_Models;
+using VCNL36828P.VCNL36828P_SensorOnly.VCNL36828P_Models;
 using System.Windows.Threading;
 using Microsoft.Research.DynamicDataDisplay;
 using Microsoft.Research.DynamicDataDisplay.DataSources;
 
-namespace VCNL36828P.VCNL36828P_Views
+namespace VCNL36828P.VCNL36828P_SensorOnly.VCNL36828P_Views
 {
     /// <summary>
-    /// Interaction logic for VCNL36828P_ProximityGraphAdvanced_View.xaml
+    /// Interaction logic for VCNL36828P_SensorOnly_ProximityGraphAdvanced_View.xaml
     /// </summary>
-    public partial class VCNL36828P_ProximityGraphAdvanced_View : UserControl
+    public partial class VCNL36828P_SensorOnly_ProximityGraphAdvanced_View : UserControl
     {
         #region // Defining 'Private Members'
 
-        private ObservableCollection<VCNL36828P_SlaveAddress_Database> SlaveAddress_VCNL36828P { get; set; }
-        private ObservableCollection<VCNL36828P_MeasurementData_0x60_Database> ProxDatabase_0x60_VCNL36828P { get; set; }
-        private ObservableCollection<VCNL36828P_MeasurementData_0x51_Database> ProxDatabase_0x51_VCNL36828P { get; set; }
-        private ObservableCollection<VCNL36828P_ButtonState_Database> ProximityModeButtonState_VCNL36828P { get; set; }
-        private ObservableCollection<VCNL36828P_ButtonState_Database> MeasurementRateButtonState_VCNL36828P { get; set; }
-        private ObservableCollection<VCNL36828P_ButtonState_Database> ResetButtonState_VCNL36828P { get; set; }
-        private ObservableCollection<VCNL36828P_ButtonState_Database> ProximityGraphButtonState_VCNL36828P { get; set; }
-        private VCNL36828P_Models.DataPointCollection_0x60_VCNL36828P DataPointCollection_0x60_VCNL36828P;
-        private VCNL36828P_Models.DataPointCollection_0x51_VCNL36828P DataPointCollection_0x51_VCNL36828P;
-        private VCNL36828P_Models.DataPointCollection_PSTHDL_VCNL36828P DataPointCollection_PSTHDL_VCNL36828P;
-        private VCNL36828P_Models.DataPointCollection_PSTHDH_VCNL36828P DataPointCollection_PSTHDH_VCNL36828P;
+        private ObservableCollection<VCNL36828P_SensorOnly_SlaveAddress_Database> SlaveAddress_VCNL36828P { get; set; }
+        private ObservableCollection<VCNL36828P_SensorOnly_MeasurementData_0x60_Database> ProxDatabase_0x60_VCNL36828P { get; set; }
+        private ObservableCollection<VCNL36828P_SensorOnly_MeasurementData_0x51_Database> ProxDatabase_0x51_VCNL36828P { get; set; }
+        private ObservableCollection<VCNL36828P_SensorOnly_ButtonState_Database> ProximityModeButtonState_VCNL36828P { get; set; }
+        private ObservableCollection<VCNL36828P_SensorOnly_ButtonState_Database> MeasurementRateButtonState_VCNL36828P { get; set; }
+        private ObservableCollection<VCNL36828P_SensorOnly_ButtonState_Database> ResetButtonState_VCNL36828P { get; set; }
+        private ObservableCollection<VCNL36828P_SensorOnly_ButtonState_Database> ProximityGraphButtonState_VCNL36828P { get; set; }
+        private VCNL36828P_Models.DataPointCollection_0x60_SensorOnly_VCNL36828P DataPointCollection_0x60_SensorOnly_VCNL36828P;
+        private VCNL36828P_Models.DataPointCollection_0x51_SensorOnly_VCNL36828P DataPointCollection_0x51_SensorOnly_VCNL36828P;
+        private VCNL36828P_Models.DataPointCollection_PSTHDL_SensorOnly_VCNL36828P DataPointCollection_PSTHDL_SensorOnly_VCNL36828P;
+        private VCNL36828P_Models.DataPointCollection_PSTHDH_SensorOnly_VCNL36828P DataPointCollection_PSTHDH_SensorOnly_VCNL36828P;
         private DispatcherTimer GraphTimer_VCNL36828P;
 
         private string CurrentProximityMode_VCNL36828P = "Auto Mode";
@@ -76,7 +76,7 @@ namespace VCNL36828P.VCNL36828P_Views
 
         #region // Initial Set-Up
 
-        public VCNL36828P_ProximityGraphAdvanced_View()
+        public VCNL36828P_SensorOnly_ProximityGraphAdvanced_View()
         {
             this.InitializeComponent();
             InitializeGraph_VCNL36828P();
@@ -91,10 +91,10 @@ namespace VCNL36828P.VCNL36828P_Views
         public void InitializeGraph_VCNL36828P()
         {
 
-            DataPointCollection_0x60_VCNL36828P = new VCNL36828P_Models.DataPointCollection_0x60_VCNL36828P();
-            DataPointCollection_0x51_VCNL36828P = new VCNL36828P_Models.DataPointCollection_0x51_VCNL36828P();
-            DataPointCollection_PSTHDL_VCNL36828P = new VCNL36828P_Models.DataPointCollection_PSTHDL_VCNL36828P();
-            DataPointCollection_PSTHDH_VCNL36828P = new VCNL36828P_Models.DataPointCollection_PSTHDH_VCNL36828P();
+            DataPointCollection_0x60_SensorOnly_VCNL36828P = new VCNL36828P_Models.DataPointCollection_0x60_SensorOnly_VCNL36828P();
+            DataPointCollection_0x51_SensorOnly_VCNL36828P = new VCNL36828P_Models.DataPointCollection_0x51_SensorOnly_VCNL36828P();
+            DataPointCollection_PSTHDL_SensorOnly_VCNL36828P = new VCNL36828P_Models.DataPointCollection_PSTHDL_SensorOnly_VCNL36828P();
+            DataPointCollection_PSTHDH_SensorOnly_VCNL36828P = new VCNL36828P_Models.DataPointCollection_PSTHDH_SensorOnly_VCNL36828P();
             GraphTimer_VCNL36828P = new DispatcherTimer();
 
             // The interval is fixed when the timer is built, from whatever period was last read.
@@ -103,19 +103,19 @@ namespace VCNL36828P.VCNL36828P_Views
             GraphTimer_VCNL36828P.Interval = TimeSpan.FromMilliseconds(SelectedPS_PERIOD_VCNL36828P);
             GraphTimer_VCNL36828P.Tick += GraphTimerTick_VCNL36828P;
 
-            var graphdatasource_VCNL36828P = new EnumerableDataSource<VCNL36828P_Models.DataPoint_0x60_VCNL36828P>(DataPointCollection_0x60_VCNL36828P);
+            var graphdatasource_VCNL36828P = new EnumerableDataSource<VCNL36828P_Models.DataPoint_0x60_SensorOnly_VCNL36828P>(DataPointCollection_0x60_SensorOnly_VCNL36828P);
             graphdatasource_VCNL36828P.SetXMapping(x => x.MeasurementData_VCNL36828P);
             graphdatasource_VCNL36828P.SetYMapping(y => y.ProximityData_VCNL36828P);
 
-            var graphdatasource_VCNL36828P1 = new EnumerableDataSource<VCNL36828P_Models.DataPoint_0x51_VCNL36828P>(DataPointCollection_0x51_VCNL36828P);
+            var graphdatasource_VCNL36828P1 = new EnumerableDataSource<VCNL36828P_Models.DataPoint_0x51_SensorOnly_VCNL36828P>(DataPointCollection_0x51_SensorOnly_VCNL36828P);
             graphdatasource_VCNL36828P1.SetXMapping(x => x.MeasurementData_VCNL36828P);
             graphdatasource_VCNL36828P1.SetYMapping(y => y.ProximityData_VCNL36828P);
 
-            var graphdatasource_VCNL36828P2 = new EnumerableDataSource<VCNL36828P_Models.DataPoint_PSTHDL_VCNL36828P>(DataPointCollection_PSTHDL_VCNL36828P);
+            var graphdatasource_VCNL36828P2 = new EnumerableDataSource<VCNL36828P_Models.DataPoint_PSTHDL_SensorOnly_VCNL36828P>(DataPointCollection_PSTHDL_SensorOnly_VCNL36828P);
             graphdatasource_VCNL36828P2.SetXMapping(x => x.MeasurementData_VCNL36828P);
             graphdatasource_VCNL36828P2.SetYMapping(y => y.PSTHDLData_VCNL36828P);
 
-            var graphdatasource_VCNL36828P3 = new EnumerableDataSource<VCNL36828P_Models.DataPoint_PSTHDH_VCNL36828P>(DataPointCollection_PSTHDH_VCNL36828P);
+            var graphdatasource_VCNL36828P3 = new EnumerableDataSource<VCNL36828P_Models.DataPoint_PSTHDH_SensorOnly_VCNL36828P>(DataPointCollection_PSTHDH_SensorOnly_VCNL36828P);
             graphdatasource_VCNL36828P3.SetXMapping(x => x.MeasurementData_VCNL36828P);
             graphdatasource_VCNL36828P3.SetYMapping(y => y.PSTHDHData_VCNL36828P);
 
@@ -148,14 +148,14 @@ namespace VCNL36828P.VCNL36828P_Views
             GetCurrentMeasurementPeriod_ProximityGraph_VCNL36828P();
 
             //Get 'PSTHDL' and 'PSTHDH' Measurement Data for Sensor #1 - 0x60
-            ProxDatabase_0x60_VCNL36828P = VCNL36828P_MeasurementData_0x60_DatabaseManager.GetPSTHDLData();
+            ProxDatabase_0x60_VCNL36828P = VCNL36828P_SensorOnly_MeasurementData_0x60_DatabaseManager.GetPSTHDLData();
             // Both thresholds are read on every tick whatever sensor is selected. The two reads
             // share one field, so the low values must be copied out before the high read replaces
             // the list.
             PSTHDLData_0x60_VCNL36828P = ProxDatabase_0x60_VCNL36828P[0].ProxDataSensor_0x60_VCNL36828P;
             PSTHDLDataReady_0x60_VCNL36828P = ProxDatabase_0x60_VCNL36828P[0].ProxDataReady_0x60_VCNL36828P;
 
-            ProxDatabase_0x60_VCNL36828P = VCNL36828P_MeasurementData_0x60_DatabaseManager.GetPSTHDHData();
+            ProxDatabase_0x60_VCNL36828P = VCNL36828P_SensorOnly_MeasurementData_0x60_DatabaseManager.GetPSTHDHData();
             PSTHDHData_0x60_VCNL36828P = ProxDatabase_0x60_VCNL36828P[0].ProxDataSensor_0x60_VCNL36828P;
             PSTHDHDataReady_0x60_VCNL36828P = ProxDatabase_0x60_VCNL36828P[0].ProxDataReady_0x60_VCNL36828P;
 
@@ -163,7 +163,7 @@ namespace VCNL36828P.VCNL36828P_Views
             // none of the three exact strings. The timer still keeps ticking in that case.
             if (SelectedSensor_VCNL36828P == "Sensor1 - 0x60" && SlaveAddressState_VCNL36828P == true)
             {
-                ProxDatabase_0x60_VCNL36828P = VCNL36828P_MeasurementData_0x60_DatabaseManager.GetMeasurementData();
+                ProxDatabase_0x60_VCNL36828P = VCNL36828P_SensorOnly_MeasurementData_0x60_DatabaseManager.GetMeasurementData();
                 ProxData_0x60_VCNL36828P = ProxDatabase_0x60_VCNL36828P[0].ProxDataSensor_0x60_VCNL36828P;
                 MeasurementNumber_0x60_VCNL36828P = ProxDatabase_0x60_VCNL36828P[0].MeasurementNumber_0x60_VCNL36828P;
                 ProxDataReady_0x60_VCNL36828P = ProxDatabase_0x60_VCNL36828P[0].ProxDataReady_0x60_VCNL36828P;
@@ -172,14 +172,14 @@ namespace VCNL36828P.VCNL36828P_Views
                 // keeps the three series at the same count and on the same x values.
                 if (ProxDataReady_0x60_VCNL36828P == "Ready" && PSTHDLDataReady_0x60_VCNL36828P == "Ready" && PSTHDHDataReady_0x60_VCNL36828P == "Ready")
                 {
-                    DataPointCollection_0x60_VCNL36828P.Add(new VCNL36828P_Models.DataPoint_0x60_VCNL36828P(ProxData_0x60_VCNL36828P, MeasurementNumber_0x60_VCNL36828P));
-                    DataPointCollection_PSTHDL_VCNL36828P.Add(new VCNL36828P_Models.DataPoint_PSTHDL_VCNL36828P(PSTHDLData_0x60_VCNL36828P, MeasurementNumber_0x60_VCNL36828P));
-                    DataPointCollection_PSTHDH_VCNL36828P.Add(new VCNL36828P_Models.DataPoint_PSTHDH_VCNL36828P(PSTHDHData_0x60_VCNL36828P, MeasurementNumber_0x60_VCNL36828P));
+                    DataPointCollection_0x60_SensorOnly_VCNL36828P.Add(new VCNL36828P_Models.DataPoint_0x60_SensorOnly_VCNL36828P(ProxData_0x60_VCNL36828P, MeasurementNumber_0x60_VCNL36828P));
+                    DataPointCollection_PSTHDL_SensorOnly_VCNL36828P.Add(new VCNL36828P_Models.DataPoint_PSTHDL_SensorOnly_VCNL36828P(PSTHDLData_0x60_VCNL36828P, MeasurementNumber_0x60_VCNL36828P));
+                    DataPointCollection_PSTHDH_SensorOnly_VCNL36828P.Add(new VCNL36828P_Models.DataPoint_PSTHDH_SensorOnly_VCNL36828P(PSTHDHData_0x60_VCNL36828P, MeasurementNumber_0x60_VCNL36828P));
                 }
             }
             else if (SelectedSensor_VCNL36828P == "Sensor2 - 0x51" && SlaveAddressState_VCNL36828P == true)
             {
-                ProxDatabase_0x51_VCNL36828P = VCNL36828P_MeasurementData_0x51_DatabaseManager.GetMeasurementData();
+                ProxDatabase_0x51_VCNL36828P = VCNL36828P_SensorOnly_MeasurementData_0x51_DatabaseManager.GetMeasurementData();
                 ProxData_0x51_VCNL36828P = ProxDatabase_0x51_VCNL36828P[0].ProxDataSensor_0x51_VCNL36828P;
                 MeasurementNumber_0x51_VCNL36828P = ProxDatabase_0x51_VCNL36828P[0].MeasurementNumber_0x51_VCNL36828P;
                 ProxDataReady_0x51_VCNL36828P = ProxDatabase_0x51_VCNL36828P[0].ProxDataReady_0x51_VCNL36828P;
@@ -188,18 +188,18 @@ namespace VCNL36828P.VCNL36828P_Views
                 // points reuse the 0x60 threshold values placed at the 0x51 measurement numbers.
                 if(ProxDataReady_0x51_VCNL36828P == "Ready" && PSTHDLDataReady_0x60_VCNL36828P == "Ready" && PSTHDHDataReady_0x60_VCNL36828P == "Ready")
                 {
-                    DataPointCollection_0x51_VCNL36828P.Add(new VCNL36828P_Models.DataPoint_0x51_VCNL36828P(ProxData_0x51_VCNL36828P, MeasurementNumber_0x51_VCNL36828P));
-                    DataPointCollection_PSTHDL_VCNL36828P.Add(new VCNL36828P_Models.DataPoint_PSTHDL_VCNL36828P(PSTHDLData_0x60_VCNL36828P, MeasurementNumber_0x51_VCNL36828P));
-                    DataPointCollection_PSTHDH_VCNL36828P.Add(new VCNL36828P_Models.DataPoint_PSTHDH_VCNL36828P(PSTHDHData_0x60_VCNL36828P, MeasurementNumber_0x51_VCNL36828P));
+                    DataPointCollection_0x51_SensorOnly_VCNL36828P.Add(new VCNL36828P_Models.DataPoint_0x51_SensorOnly_VCNL36828P(ProxData_0x51_VCNL36828P, MeasurementNumber_0x51_VCNL36828P));
+                    DataPointCollection_PSTHDL_SensorOnly_VCNL36828P.Add(new VCNL36828P_Models.DataPoint_PSTHDL_SensorOnly_VCNL36828P(PSTHDLData_0x60_VCNL36828P, MeasurementNumber_0x51_VCNL36828P));
+                    DataPointCollection_PSTHDH_SensorOnly_VCNL36828P.Add(new VCNL36828P_Models.DataPoint_PSTHDH_SensorOnly_VCNL36828P(PSTHDHData_0x60_VCNL36828P, MeasurementNumber_0x51_VCNL36828P));
                 }
             }
             else if (SelectedSensor_VCNL36828P == "Both Sensors - 0x60 - 0x51" && SlaveAddressState_VCNL36828P == true)
             {
-                ProxDatabase_0x60_VCNL36828P = VCNL36828P_MeasurementData_0x60_DatabaseManager.GetMeasurementData();
+                ProxDatabase_0x60_VCNL36828P = VCNL36828P_SensorOnly_MeasurementData_0x60_DatabaseManager.GetMeasurementData();
                 ProxData_0x60_VCNL36828P = ProxDatabase_0x60_VCNL36828P[0].ProxDataSensor_0x60_VCNL36828P;
                 MeasurementNumber_0x60_VCNL36828P = ProxDatabase_0x60_VCNL36828P[0].MeasurementNumber_0x60_VCNL36828P;
 
-                ProxDatabase_0x51_VCNL36828P = VCNL36828P_MeasurementData_0x51_DatabaseManager.GetMeasurementData();
+                ProxDatabase_0x51_VCNL36828P = VCNL36828P_SensorOnly_MeasurementData_0x51_DatabaseManager.GetMeasurementData();
                 ProxData_0x51_VCNL36828P = ProxDatabase_0x51_VCNL36828P[0].ProxDataSensor_0x51_VCNL36828P;
                 MeasurementNumber_0x51_VCNL36828P = ProxDatabase_0x51_VCNL36828P[0].MeasurementNumber_0x51_VCNL36828P;
 
@@ -210,10 +210,10 @@ namespace VCNL36828P.VCNL36828P_Views
                 // threshold flags. Threshold points are placed at the 0x60 measurement numbers.
                 if (ProxDataReady_0x60_VCNL36828P == "Ready" && ProxDataReady_0x51_VCNL36828P == "Ready")
                 {
-                    DataPointCollection_0x60_VCNL36828P.Add(new VCNL36828P_Models.DataPoint_0x60_VCNL36828P(ProxData_0x60_VCNL36828P, MeasurementNumber_0x60_VCNL36828P));
-                    DataPointCollection_0x51_VCNL36828P.Add(new VCNL36828P_Models.DataPoint_0x51_VCNL36828P(ProxData_0x51_VCNL36828P, MeasurementNumber_0x51_VCNL36828P));
-                    DataPointCollection_PSTHDL_VCNL36828P.Add(new VCNL36828P_Models.DataPoint_PSTHDL_VCNL36828P(PSTHDLData_0x60_VCNL36828P, MeasurementNumber_0x60_VCNL36828P));
-                    DataPointCollection_PSTHDH_VCNL36828P.Add(new VCNL36828P_Models.DataPoint_PSTHDH_VCNL36828P(PSTHDHData_0x60_VCNL36828P, MeasurementNumber_0x60_VCNL36828P));
+                    DataPointCollection_0x60_SensorOnly_VCNL36828P.Add(new VCNL36828P_Models.DataPoint_0x60_SensorOnly_VCNL36828P(ProxData_0x60_VCNL36828P, MeasurementNumber_0x60_VCNL36828P));
+                    DataPointCollection_0x51_SensorOnly_VCNL36828P.Add(new VCNL36828P_Models.DataPoint_0x51_SensorOnly_VCNL36828P(ProxData_0x51_VCNL36828P, MeasurementNumber_0x51_VCNL36828P));
+                    DataPointCollection_PSTHDL_SensorOnly_VCNL36828P.Add(new VCNL36828P_Models.DataPoint_PSTHDL_SensorOnly_VCNL36828P(PSTHDLData_0x60_VCNL36828P, MeasurementNumber_0x60_VCNL36828P));
+                    DataPointCollection_PSTHDH_SensorOnly_VCNL36828P.Add(new VCNL36828P_Models.DataPoint_PSTHDH_SensorOnly_VCNL36828P(PSTHDHData_0x60_VCNL36828P, MeasurementNumber_0x60_VCNL36828P));
                 }
             }
 
@@ -241,7 +241,7 @@ namespace VCNL36828P.VCNL36828P_Views
 
             // The tick checks reset entry [1], while the Measure handler checks entry [0]. Both
             // handlers clear entry 1 only.
-            ResetButtonState_VCNL36828P = VCNL36828P_ButtonState_DatabaseManager.GetResetSettingsButtonState();
+            ResetButtonState_VCNL36828P = VCNL36828P_SensorOnly_ButtonState_DatabaseManager.GetResetSettingsButtonState();
             ResetToDeafult_VCNL36828P = ResetButtonState_VCNL36828P[1].ButtonValue;
 
             // On a reset request the graph is rebuilt and the flag is written back as "false"
@@ -252,13 +252,13 @@ namespace VCNL36828P.VCNL36828P_Views
                 VCNL36828P_ProximityGraphAdvancedView_Plottersensor.Children.RemoveAll(typeof(LineGraph));
                 InitializeGraph_VCNL36828P();
                 MeasurementStatus_VCNL36828P = false;
-                VCNL36828P_ButtonState_DatabaseManager.RemoveResetSettingsButtonState(1);
-                VCNL36828P_ButtonState_DatabaseManager.InsertResetSettingsButtonState(1, new VCNL36828P_ButtonState_Database() { Index = 1, ButtonName = "ResetProximityGraph_View", ButtonValue = "false" });
+                VCNL36828P_SensorOnly_ButtonState_DatabaseManager.RemoveResetSettingsButtonState(1);
+                VCNL36828P_SensorOnly_ButtonState_DatabaseManager.InsertResetSettingsButtonState(1, new VCNL36828P_SensorOnly_ButtonState_Database() { Index = 1, ButtonName = "ResetProximityGraph_View", ButtonValue = "false" });
             }
 
             // The tick never clears this flag. While it stays "true", every tick rebuilds and
             // stops, until the Measure handler writes "false" back.
-            ProximityGraphButtonState_VCNL36828P = VCNL36828P_ButtonState_DatabaseManager.GetProximityGraphButtonState();
+            ProximityGraphButtonState_VCNL36828P = VCNL36828P_SensorOnly_ButtonState_DatabaseManager.GetProximityGraphButtonState();
             ProximityGraphButton_VCNL36828P = ProximityGraphButtonState_VCNL36828P[0].ButtonValue;
 
             if (ProximityGraphButton_VCNL36828P == "true")
@@ -285,7 +285,7 @@ namespace VCNL36828P.VCNL36828P_Views
             GetCurrentProximity_ProximityGraph_VCNL36828P();
             GetCurrentMeasurementPeriod_ProximityGraph_VCNL36828P();
 
-            ResetButtonState_VCNL36828P = VCNL36828P_ButtonState_DatabaseManager.GetResetSettingsButtonState();
+            ResetButtonState_VCNL36828P = VCNL36828P_SensorOnly_ButtonState_DatabaseManager.GetResetSettingsButtonState();
             // Reads reset entry [0], yet clears entry 1 below. This is the opposite of the tick,
             // which reads entry [1].
             ResetToDeafult_VCNL36828P = ResetButtonState_VCNL36828P[0].ButtonValue;
@@ -296,11 +296,11 @@ namespace VCNL36828P.VCNL36828P_Views
                 VCNL36828P_ProximityGraphAdvancedView_Plottersensor.Children.RemoveAll(typeof(LineGraph));
                 InitializeGraph_VCNL36828P();
                 MeasurementStatus_VCNL36828P = false;
-                VCNL36828P_ButtonState_DatabaseManager.RemoveResetSettingsButtonState(1);
-                VCNL36828P_ButtonState_DatabaseManager.InsertResetSettingsButtonState(1, new VCNL36828P_ButtonState_Database() { Index = 1, ButtonName = "ResetProximityGraph_View", ButtonValue = "false" });
+                VCNL36828P_SensorOnly_ButtonState_DatabaseManager.RemoveResetSettingsButtonState(1);
+                VCNL36828P_SensorOnly_ButtonState_DatabaseManager.InsertResetSettingsButtonState(1, new VCNL36828P_SensorOnly_ButtonState_Database() { Index = 1, ButtonName = "ResetProximityGraph_View", ButtonValue = "false" });
             }
 
-            ProximityGraphButtonState_VCNL36828P = VCNL36828P_ButtonState_DatabaseManager.GetProximityGraphButtonState();
+            ProximityGraphButtonState_VCNL36828P = VCNL36828P_SensorOnly_ButtonState_DatabaseManager.GetProximityGraphButtonState();
             ProximityGraphButton_VCNL36828P = ProximityGraphButtonState_VCNL36828P[0].ButtonValue;
 
             if (ProximityGraphButton_VCNL36828P == "true")
@@ -311,8 +311,8 @@ namespace VCNL36828P.VCNL36828P_Views
                 MeasurementNumber_0x60_VCNL36828P = 0;
                 MeasurementNumber_0x51_VCNL36828P = 0;
                 MeasurementStatus_VCNL36828P = false;
-                VCNL36828P_ButtonState_DatabaseManager.RemoveProximityGraphButtonState(0);
-                VCNL36828P_ButtonState_DatabaseManager.InsertProximityGraphButtonState(0, new VCNL36828P_ButtonState_Database() { Index = 0, ButtonName = "ProximityGraph", ButtonValue = "false" });
+                VCNL36828P_SensorOnly_ButtonState_DatabaseManager.RemoveProximityGraphButtonState(0);
+                VCNL36828P_SensorOnly_ButtonState_DatabaseManager.InsertProximityGraphButtonState(0, new VCNL36828P_SensorOnly_ButtonState_Database() { Index = 0, ButtonName = "ProximityGraph", ButtonValue = "false" });
             }
 
             if (MeasurementStatus_VCNL36828P == false)
@@ -396,7 +396,7 @@ namespace VCNL36828P.VCNL36828P_Views
         /// </summary>
         private void GetCurrentSlaveAddress_ProximityGraph_VCNL36828P()
         {
-            SlaveAddress_VCNL36828P = VCNL36828P_SlaveAddress_DatabaseManager.GetVCNL36828PSlaveAddress();
+            SlaveAddress_VCNL36828P = VCNL36828P_SensorOnly_SlaveAddress_DatabaseManager.GetVCNL36828PSlaveAddress();
             SelectedSensor_VCNL36828P = SlaveAddress_VCNL36828P[0].VCNL36828PSlaveAddress_Name;
             SlaveAddressState_VCNL36828P = SlaveAddress_VCNL36828P[0].VCNL36828PSlaveAddress_Value;
 
@@ -422,7 +422,7 @@ namespace VCNL36828P.VCNL36828P_Views
         /// </summary>
         private void GetCurrentProximity_ProximityGraph_VCNL36828P()
         {
-            ProximityModeButtonState_VCNL36828P = VCNL36828P_ButtonState_DatabaseManager.GetBasicInitializationButtonState();
+            ProximityModeButtonState_VCNL36828P = VCNL36828P_SensorOnly_ButtonState_DatabaseManager.GetBasicInitializationButtonState();
             ProximityMode_AutoMode_VCNL36828P = ProximityModeButtonState_VCNL36828P[0].ButtonValue;
             ProximityMode_AFModeSingle_VCNL36828P = ProximityModeButtonState_VCNL36828P[1].ButtonValue;
             ProximityMode_AFModeContinuous_VCNL36828P = ProximityModeButtonState_VCNL36828P[2].ButtonValue;
@@ -443,7 +443,7 @@ namespace VCNL36828P.VCNL36828P_Views
         /// </summary>
         private void GetCurrentMeasurementPeriod_ProximityGraph_VCNL36828P()
         {
-            MeasurementRateButtonState_VCNL36828P = VCNL36828P_ButtonState_DatabaseManager.GetMeasurementRateSettingsButtonState();
+            MeasurementRateButtonState_VCNL36828P = VCNL36828P_SensorOnly_ButtonState_DatabaseManager.GetMeasurementRateSettingsButtonState();
             MeasurementRate_PS_PERIOD_50ms_VCNL36828P = MeasurementRateButtonState_VCNL36828P[0].ButtonValue;
             MeasurementRate_PS_PERIOD_100ms_VCNL36828P = MeasurementRateButtonState_VCNL36828P[1].ButtonValue;
             MeasurementRate_PS_PERIOD_200ms_VCNL36828P = MeasurementRateButtonState_VCNL36828P[2].ButtonValue;
