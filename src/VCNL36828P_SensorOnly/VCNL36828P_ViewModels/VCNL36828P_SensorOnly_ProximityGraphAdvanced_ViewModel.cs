@@ -1403,7 +1403,7 @@ namespace VCNL36828P.VCNL36828P_SensorOnly.VCNL36828P_ViewModels
                         MyPS.VCNL36828P_SET_Slave_Address(0x51);
                         IDRegister_0x51_VCNL36828P = MyPS.VCNL36828P_READ_REG(0xFA);
 
-                        if (IDRegister_VCNL36828P != 0x128 && IDRegister_VCNL36828P != 0x129)
+                        if (IDRegister_0x60_VCNL36828P != 0x128 && IDRegister_0x51_VCNL36828P != 0x129)
                         {
                             PS_Data_0x60 = 0;
                             PS_Data_0x51 = 0;
