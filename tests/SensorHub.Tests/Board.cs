@@ -13,13 +13,13 @@ namespace SensorHub.Tests
     /// </summary>
     public abstract class Board
     {
-        protected static readonly IntPtr Handle = OpenBridge();
+        protected static readonly IntPtr Handle;
 
-        private static IntPtr OpenBridge()
+        // A static constructor, so that it runs before the first test of any derived class.
+        static Board()
         {
-            IntPtr handle = new FT260_Library().Init_SensorXplorer();
-            FT260_DatabaseManager.AddFT260Handler(new FT260_Database() { FT260EventHandler_Backup = handle });
-            return handle;
+            Handle = new FT260_Library().Init_SensorXplorer();
+            FT260_DatabaseManager.AddFT260Handler(new FT260_Database() { FT260EventHandler_Backup = Handle });
         }
 
         protected static ushort Read(byte address, byte register) => new FT260_Library().ReadI2C_Bus(address, register);
