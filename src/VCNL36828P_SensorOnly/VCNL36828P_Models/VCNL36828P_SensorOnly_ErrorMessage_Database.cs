@@ -40,15 +40,12 @@ namespace VCNL36828P.VCNL36828P_SensorOnly.VCNL36828P_Models
             _DatabaseErrorMessage.Clear();
         }
         /// <summary>
-        /// Assigns a new collection instead of reusing the cleared one.
+        /// Reuses the cleared collection instead of assigning a new one.
         /// </summary>
         public static void ResetErrorMessage()
         {
             _DatabaseErrorMessage.Clear();
-            _DatabaseErrorMessage = new ObservableCollection<VCNL36828P_SensorOnly_ErrorMessage_Database>()
-            {
-                new VCNL36828P_SensorOnly_ErrorMessage_Database() {Index = 0, ErrorMessage = "No error" }
-            };
+            _DatabaseErrorMessage.Add(new VCNL36828P_SensorOnly_ErrorMessage_Database() {Index = 0, ErrorMessage = "No error" });
         }
         /// <summary>
         /// Throws ArgumentOutOfRangeException when the index is outside the list.
