@@ -398,6 +398,7 @@ namespace VCNL36828P.VCNL36828P_SensorOnly.VCNL36828P_ViewModels
 
             ushort registerValue = 0;
 
+            VCNL36828P_PS_Library.VCNL36828P_SET_Slave_Address(0x60);
             VCNL36828P_SensorOnly_RegisterView_0x60_DatabaseManager.ClearRegister();
 
             // Indexes 0–5 follow register addresses 0x00–0x05. PS_DATA at 0xF8 takes Index 6, so
@@ -425,6 +426,7 @@ namespace VCNL36828P.VCNL36828P_SensorOnly.VCNL36828P_ViewModels
 
             // The 0x51 list repeats the same seven registers with the same indexes, so rows line
             // up between the two lists.
+            VCNL36828P_PS_Library.VCNL36828P_SET_Slave_Address(0x51);
             VCNL36828P_SensorOnly_RegisterView_0x51_DatabaseManager.ClearRegister();
 
             registerValue = VCNL36828P_PS_Library.VCNL36828P_READ_REG(0x00);
