@@ -1865,6 +1865,7 @@ namespace VCNL36828P.VCNL36828P_SensorOnly.VCNL36828P_ViewModels
 
             //Updating Register View 0x60
             VCNL36828P_SensorOnly_RegisterView_0x60_DatabaseManager.ClearRegister();
+            VCNL36828P_PS.VCNL36828P_SET_Slave_Address(0x60);
             // Registers 0x00 to 0x05 are read in ascending order and stored at Index 0 to 5 with
             // matching names.
             Value = VCNL36828P_PS.VCNL36828P_READ_REG(0x00);
@@ -1928,6 +1929,7 @@ namespace VCNL36828P.VCNL36828P_SensorOnly.VCNL36828P_ViewModels
 
             //Updating Register View 0x51
             VCNL36828P_SensorOnly_RegisterView_0x51_DatabaseManager.ClearRegister();
+            VCNL36828P_PS.VCNL36828P_SET_Slave_Address(0x51);
             // The 0x51 view is rebuilt the same way, after being cleared: the same seven registers
             // in the same order, with Index 0 to 6.
             Value = VCNL36828P_PS.VCNL36828P_READ_REG(0x00);
