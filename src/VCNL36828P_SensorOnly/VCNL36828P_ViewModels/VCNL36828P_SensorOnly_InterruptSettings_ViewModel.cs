@@ -1142,13 +1142,14 @@ namespace VCNL36828P.VCNL36828P_SensorOnly.VCNL36828P_ViewModels
         /// </summary>
         public void Update_RegisterDatabase_VCNL36828P()
         {
-            // This new instance is given no slave address in this method. Both blocks below issue
-            // the same seven reads through it.
+            // This new instance is set to 0x60 and then to 0x51 before each block below. Both
+            // blocks issue the same seven reads through it.
             VCNL36828P_PS VCNL36828P_PS = new VCNL36828P_PS();
             ushort Value = 0;
 
             // For VCNL36828P Register View
             VCNL36828P_SensorOnly_RegisterView_0x60_DatabaseManager.ClearRegister();
+            VCNL36828P_PS.VCNL36828P_SET_Slave_Address(0x60);
 
             Value = VCNL36828P_PS.VCNL36828P_READ_REG(0x00);
             VCNL36828P_SensorOnly_RegisterView_0x60_DatabaseManager.AddRegister(new VCNL36828P_SensorOnly_RegisterView_0x60_Database
@@ -1216,6 +1217,7 @@ namespace VCNL36828P.VCNL36828P_SensorOnly.VCNL36828P_ViewModels
 
             // For VCNL36828P_1
             VCNL36828P_SensorOnly_RegisterView_0x51_DatabaseManager.ClearRegister();
+            VCNL36828P_PS.VCNL36828P_SET_Slave_Address(0x51);
 
             // The same seven registers are read in the same order as the 0x60 block, and they are
             // stored in the 0x51 view with matching row indices.
