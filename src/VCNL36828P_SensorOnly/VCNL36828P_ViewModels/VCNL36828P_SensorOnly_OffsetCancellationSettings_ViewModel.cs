@@ -391,6 +391,7 @@ namespace VCNL36828P.VCNL36828P_SensorOnly.VCNL36828P_ViewModels
             //VCNL36828P Register Read Function
             ushort VCNL36828P_SelectOutputData = 0;
             VCNL36828P_PS VCNL36828P_ReadRegister = new VCNL36828P_PS();
+            VCNL36828P_ReadRegister.VCNL36828P_SET_Slave_Address(0x60);
 
             //Clear Database
             VCNL36828P_SensorOnly_RegisterView_0x60_DatabaseManager.ClearRegister();
@@ -464,6 +465,7 @@ namespace VCNL36828P.VCNL36828P_SensorOnly.VCNL36828P_ViewModels
 
             //Clear Database
             VCNL36828P_SensorOnly_RegisterView_0x51_DatabaseManager.ClearRegister();
+            VCNL36828P_ReadRegister.VCNL36828P_SET_Slave_Address(0x51);
 
             //Write Register Data output to Register Database
             //PS_CONF1 - 0x00
