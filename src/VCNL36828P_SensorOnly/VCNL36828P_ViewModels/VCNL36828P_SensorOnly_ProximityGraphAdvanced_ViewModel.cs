@@ -989,6 +989,11 @@ namespace VCNL36828P.VCNL36828P_SensorOnly.VCNL36828P_ViewModels
                 DataWrite[1] = SlaveAddressTranslate[0];
             }
 
+            if (ErrorMessageWriteI2C == "Invalid characters")
+            {
+                return;
+            }
+
             // All three values are sent in one call: address, command code, and the two data
             // bytes.
             int Ack_Write = FT260_Library.WriteI2C_Bus(SlaveAddress_Write[0], CMD_Write[0], DataWrite);
@@ -1061,6 +1066,11 @@ namespace VCNL36828P.VCNL36828P_SensorOnly.VCNL36828P_ViewModels
                 }
 
                 CMD_Read[0] = SlaveAddressTranslate[0];
+            }
+
+            if (ErrorMessageReadI2C == "Invalid characters")
+            {
+                return;
             }
 
             // The command code is sent to the entered address, and the 16-bit result is read back.
