@@ -174,6 +174,7 @@ namespace VCNL36828P.VCNL36828P_SensorOnly.VCNL36828P_ViewModels
             UInt16 RegData = 0x00;
 
             VCNL36828P_SensorOnly_RegisterView_0x60_DatabaseManager.ClearRegister();
+            PS.VCNL36828P_SET_Slave_Address(0x60);
 
             RegData = PS.VCNL36828P_READ_REG(0X00);
             VCNL36828P_SensorOnly_RegisterView_0x60_DatabaseManager.AddRegister(new VCNL36828P_SensorOnly_RegisterView_0x60_Database { Index = 0, VCNL36828PSlaveAddress_Name = "Sensor1 - 0x60", RegisterName = "PS_CONF1", RegisterValue = RegData });
@@ -200,6 +201,7 @@ namespace VCNL36828P.VCNL36828P_SensorOnly.VCNL36828P_ViewModels
 
             // The second list is cleared only after the first one has been fully filled.
             VCNL36828P_SensorOnly_RegisterView_0x51_DatabaseManager.ClearRegister();
+            PS.VCNL36828P_SET_Slave_Address(0x51);
 
             RegData = PS.VCNL36828P_READ_REG(0X00);
             VCNL36828P_SensorOnly_RegisterView_0x51_DatabaseManager.AddRegister(new VCNL36828P_SensorOnly_RegisterView_0x51_Database { Index = 0, VCNL36828PSlaveAddress_Name = "Sensor1 - 0x51", RegisterName = "PS_CONF1", RegisterValue = RegData });
