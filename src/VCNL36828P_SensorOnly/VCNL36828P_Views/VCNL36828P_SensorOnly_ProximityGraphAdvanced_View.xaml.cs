@@ -239,7 +239,7 @@ namespace VCNL36828P.VCNL36828P_SensorOnly.VCNL36828P_Views
                 CurrentPS_PERIOD_VCNL36828P = SelectedPS_PERIOD_VCNL36828P;
             }
 
-            // The tick checks reset entry [1], while the Measure handler checks entry [0]. Both
+            // The tick and the Measure handler both check reset entry [1]. Both
             // handlers clear entry 1 only.
             ResetButtonState_VCNL36828P = VCNL36828P_SensorOnly_ButtonState_DatabaseManager.GetResetSettingsButtonState();
             ResetToDeafult_VCNL36828P = ResetButtonState_VCNL36828P[1].ButtonValue;
@@ -286,9 +286,8 @@ namespace VCNL36828P.VCNL36828P_SensorOnly.VCNL36828P_Views
             GetCurrentMeasurementPeriod_ProximityGraph_VCNL36828P();
 
             ResetButtonState_VCNL36828P = VCNL36828P_SensorOnly_ButtonState_DatabaseManager.GetResetSettingsButtonState();
-            // Reads reset entry [0], yet clears entry 1 below. This is the opposite of the tick,
-            // which reads entry [1].
-            ResetToDeafult_VCNL36828P = ResetButtonState_VCNL36828P[0].ButtonValue;
+            // Reads reset entry [1] and clears entry 1 below, as the tick does.
+            ResetToDeafult_VCNL36828P = ResetButtonState_VCNL36828P[1].ButtonValue;
 
             if (ResetToDeafult_VCNL36828P == "true")
             {
