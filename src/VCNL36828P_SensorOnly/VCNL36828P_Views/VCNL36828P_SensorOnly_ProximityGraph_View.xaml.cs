@@ -322,8 +322,8 @@ namespace VCNL36828P.VCNL36828P_SensorOnly.VCNL36828P_Views
 
         /// <summary>
         /// Clears the plotted lines without changing the measurement state. If measuring, the timer
-        /// restarts at once on empty series. In single mode the timer is not touched, since it has
-        /// already stopped after its one tick.
+        /// restarts at once on empty series. In single mode the timer is stopped, in case its one
+        /// tick has not yet fired.
         /// </summary>
         private void VCNL36828P_ProximityGraphView_ClearButton_Click(object sender, RoutedEventArgs e)
         {
@@ -333,6 +333,7 @@ namespace VCNL36828P.VCNL36828P_SensorOnly.VCNL36828P_Views
 
             if (ProximityMode_AFModeSingle_VCNL36828P == "true")
             {
+                GraphTimer_VCNL36828P.Stop();
                 VCNL36828P_ProximityGraphView_Plottersensor.Children.RemoveAll(typeof(LineGraph));
                 InitializeGraph_VCNL36828P();
             }
