@@ -50,8 +50,6 @@ namespace VCNL36828P.VCNL36828P_SensorOnly.VCNL36828P_ViewModels
         {
             Set_VCNL36828P_ExportData = new VCNL36828P_SensorOnly_ViewModelCommand(Execute_Set_VCNL36828P_ExportData);
 
-            // Ends in a backslash because the file name is appended to it directly, with no
-            // separator added.
             Set_VCNL36828P_ExportView_LogDirectoryPath = Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location) + "\\DatalogUserInput\\";
 
             Set_VCNL36828P_ExportView_LogFileName = DateTime.Now
@@ -97,9 +95,10 @@ namespace VCNL36828P.VCNL36828P_SensorOnly.VCNL36828P_ViewModels
                 // An empty folder falls back to DatalogUserInput beside the executable.
                 if (path_temp == "")
                     path_temp = Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location) + "\\DatalogUserInput\\";
-                path_temp = path_temp + Set_VCNL36828P_ExportView_LogFileName;
-                if (path_temp == "")
-                    path_temp = DateTime.Now.ToString().Replace('/', '-').Replace(':', '.') + " - Test Result.csv";
+                string file_temp = Set_VCNL36828P_ExportView_LogFileName;
+                if (file_temp == "")
+                    file_temp = DateTime.Now.ToString().Replace('/', '-').Replace(':', '.') + " - Test Result.csv";
+                path_temp = Path.Combine(path_temp, file_temp);
                 UserInputDataLogPath = path_temp;
             }
 
