@@ -907,16 +907,19 @@ namespace VCNL36828P.ViewModels
             if (string.IsNullOrEmpty(SelectedTextBox))
                 SelectedTextBox = "0";
 
-            // ushort.Parse throws on text that is not a whole number or lies outside 0 to 65535,
-            // for example "70000" or "-1". Both values are parsed before any register write, so
-            // such input leaves the sensors and the stored thresholds as they were.
-            PSTHDL = ushort.Parse(SelectedTextBox);
+            // ushort.TryParse rejects text that is not a whole number or lies outside 0 to 65535,
+            // for example "70000" or "-1", and the command then returns. Both values are parsed
+            // before any register write, so such input leaves the sensors and the stored
+            // thresholds as they were.
+            if (!ushort.TryParse(SelectedTextBox, out PSTHDL))
+                return;
 
             SelectedTextBox = Set_VCNL36828P_InterruptSettingsView_PSTHDH;
             if (string.IsNullOrEmpty(SelectedTextBox))
                 SelectedTextBox = "0";
 
-            PSTHDH = ushort.Parse(SelectedTextBox);
+            if (!ushort.TryParse(SelectedTextBox, out PSTHDH))
+                return;
 
             VCNL36828P_PS VCNL36828P = new VCNL36828P_PS();
 
