@@ -214,8 +214,12 @@ namespace VCNL36828P.ViewModels
                 SetPSCANCOffsets = "0";
 
             // Accepts only decimal digits from 0 to 65535. A negative number, a number above that
-            // range or other text throws here, before anything is written to a sensor or stored.
-            PSCANCOffsets_ushortValue = ushort.Parse(SetPSCANCOffsets);
+            // range or other text is reported here, before anything is written to a sensor or stored.
+            if (!ushort.TryParse(SetPSCANCOffsets, out PSCANCOffsets_ushortValue))
+            {
+                MessageBox.Show("Invalid value. Enter a number from 0 to 65535.");
+                return;
+            }
             VCNL36828P_PS Data = new VCNL36828P_PS();
 
             if (BothSlaveAddressState_VCNL36828P == false)
