@@ -1897,11 +1897,11 @@ namespace VCNL36828P.ViewModels
         /// </summary>
         public static byte[] StringToByteArrayFastest(string hex)
         {
-            // The input must have an even number of characters. A single digit such as "6" throws
-            // here, so the Write I2C boxes need two-digit entries like "06". An empty string
-            // passes this check and returns a zero-length array.
+            // An input with an odd number of characters gets a leading zero, so a single digit
+            // such as "6" is read as "06". An empty string passes this check and returns a
+            // zero-length array.
             if (hex.Length % 2 == 1)
-                throw new Exception("The binary key cannot have an odd number of digits");
+                hex = "0" + hex;
 
             byte[] arr = new byte[hex.Length >> 1];
 
