@@ -997,9 +997,13 @@ namespace VCNL36828P.ViewModels
                         VCNL36828P_ClassSelection_PS.VCNL36828P_SET_Slave_Address(0x51);//--- Sensor 0x51
                         IDRegister_0x51_VCNL36828P = VCNL36828P_ClassSelection_PS.VCNL36828P_READ_REG(0xFA);
                         //Return 0x00 when board not connected
-                        if (IDRegister_VCNL36828P != 0x128 && IDRegister_VCNL36828P != 0x129)
+                        if (IDRegister_0x60_VCNL36828P != 0x128 && IDRegister_0x60_VCNL36828P != 0x129)
                         {
-                            PSData_0x60 = 0x00; PSData_0x51 = 0x00;
+                            PSData_0x60 = 0x00;
+                        }
+                        if (IDRegister_0x51_VCNL36828P != 0x128 && IDRegister_0x51_VCNL36828P != 0x129)
+                        {
+                            PSData_0x51 = 0x00;
                         }
                     }
                     else if (ProximityMode_AFModeSingle_VCNL36828P == "true")
