@@ -351,8 +351,9 @@ namespace VCNL36828P.VCNL36828P_SensorOnly.VCNL36828P_Views
         }
 
         /// <summary>
-        /// Clears the plot and restarts it only if it was running. In single mode the graph is
-        /// rebuilt without starting the timer. InitializeGraph's new timer is stopped anyway, and
+        /// Clears the plot and restarts it only if it was running. In single mode the timer is
+        /// stopped, in case its one tick has not yet fired, and the graph is rebuilt without
+        /// starting the new one. InitializeGraph's new timer is stopped anyway, and
         /// Start on it resumes sampling at the stored interval.
         /// </summary>
         private void VCNL36828P_ProximityGraphAdvancedView_ClearButton_Click(object sender, RoutedEventArgs e)
@@ -363,6 +364,7 @@ namespace VCNL36828P.VCNL36828P_SensorOnly.VCNL36828P_Views
 
             if (ProximityMode_AFModeSingle_VCNL36828P == "true")
             {
+                GraphTimer_VCNL36828P.Stop();
                 VCNL36828P_ProximityGraphAdvancedView_Plottersensor.Children.RemoveAll(typeof(LineGraph));
                 InitializeGraph_VCNL36828P();
             }
