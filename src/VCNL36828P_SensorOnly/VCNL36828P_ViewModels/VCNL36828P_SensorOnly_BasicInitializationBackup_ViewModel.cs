@@ -312,12 +312,13 @@ namespace VCNL36828P.VCNL36828P_SensorOnly.VCNL36828P_ViewModels
 
             //Update the 0x51 Register Table
             VCNL36828P_SensorOnly_RegisterView_0x51_DatabaseManager.ClearRegister();
+            Functions.VCNL36828P_SET_Slave_Address(0x51);
 
             //0x00 - PS_CONF1
             RegValue_Temp = Functions.VCNL36828P_READ_REG(0x00);
-            // The 0x51 table repeats the same seven reads through the same VCNL36828P_PS instance
-            // and the same addresses. Only the slave address label differs, and each value is read
-            // again rather than copied from the 0x60 rows.
+            // The 0x51 table repeats the same seven reads through the same VCNL36828P_PS instance,
+            // now set to slave address 0x51, and each value is read again rather than copied from
+            // the 0x60 rows.
             VCNL36828P_SensorOnly_RegisterView_0x51_DatabaseManager.AddRegister(new VCNL36828P_SensorOnly_RegisterView_0x51_Database()
             {
                 Index = 0,

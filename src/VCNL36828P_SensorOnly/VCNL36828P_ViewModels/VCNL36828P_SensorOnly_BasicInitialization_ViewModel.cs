@@ -266,6 +266,7 @@ namespace VCNL36828P.VCNL36828P_SensorOnly.VCNL36828P_ViewModels
             #region For slave address:0x51
             // This table is cleared before it is refilled, for the same reason as the first table.
             VCNL36828P_SensorOnly_RegisterView_0x51_DatabaseManager.ClearRegister();
+            MyDevice.VCNL36828P_SET_Slave_Address(0x51);
 
             // This table gets the same seven registers, in the same order and with the same Index
             // values, as the 0x60 table. Only the slave address label differs.

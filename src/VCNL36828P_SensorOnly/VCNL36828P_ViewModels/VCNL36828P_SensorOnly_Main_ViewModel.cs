@@ -506,6 +506,8 @@ namespace VCNL36828P.VCNL36828P_SensorOnly.VCNL36828P_ViewModels
 
             VCNL36828P_SensorOnly_RegisterView_0x60_DatabaseManager.AddRegister(new VCNL36828P_SensorOnly_RegisterView_0x60_Database { Index = 5, VCNL36828PSlaveAddress_Name = "Sensor1 - 0x60", RegisterName = "PS_CANC", RegisterValue = value });
 
+            VCNL36828P_VCNL36828P_PS.VCNL36828P_SET_Slave_Address(0x51);
+
             // ******************************
             // *** PS_CONF1 Register Setup ***
             // ******************************
