@@ -34,5 +34,21 @@ namespace SensorHub.Tests
             }, File.ReadAllLines(folder + "run.csv"));
             Directory.Delete(folder, true);
         }
+
+        [Fact]
+        public void A_folder_without_a_closing_separator_and_an_empty_file_name_still_export_into_that_folder()
+        {
+            string folder = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString());
+            Directory.CreateDirectory(folder);
+            VCNL36828P_SensorOnly_MeasurementData_0x60_DatabaseManager.ClearFullMeasurementData();
+
+            VCNL36828P_SensorOnly_Export_ViewModel export = new VCNL36828P_SensorOnly_Export_ViewModel();
+            export.Set_VCNL36828P_ExportView_LogDirectoryPath = folder;
+            export.Set_VCNL36828P_ExportView_LogFileName = "";
+            export.Set_VCNL36828P_ExportData.Execute(null);
+
+            Assert.EndsWith(" - Test Result.csv", Assert.Single(Directory.GetFiles(folder)));
+            Directory.Delete(folder, true);
+        }
     }
 }

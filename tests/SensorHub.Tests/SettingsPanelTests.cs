@@ -230,6 +230,28 @@ namespace SensorHub.Tests
         }
 
         [Fact]
+        public void Every_panel_fills_the_0x51_register_table_from_the_0x51_sensor()
+        {
+            Write(0x51, PS_CANC, 0x1234);
+            Action[] settings =
+            {
+                () => new VCNL36828P_SensorOnly_BasicInitialization_ViewModel().Set_VCNL36828P_PSMODE_AFModeContinuous.Execute(null),
+                () => new VCNL36828P_SensorOnly_EmitterSettings_ViewModel().Set_VCNL36828P_PSIT_8T.Execute(null),
+                () => new VCNL36828P_SensorOnly_DetectorSettings_ViewModel().Set_VCNL36828P_PSGAIN_x2Gain.Execute(null),
+                () => new VCNL36828P_SensorOnly_InterruptSettings_ViewModel().Set_VCNL36828P_PSSPINT_En.Execute(null),
+                () => new VCNL36828P_SensorOnly_OffsetCancellationSettings_ViewModel().Set_VCNL36828P_PSOFFSET_EN.Execute(null),
+                () => new VCNL36828P_SensorOnly_SunlightCancellationSettings_ViewModel().Set_VCNL36828P_PSSC_EN.Execute(null),
+            };
+
+            foreach (Action setting in settings)
+            {
+                VCNL36828P_SensorOnly_RegisterView_0x51_DatabaseManager.ClearRegister();
+                setting();
+                Assert.Equal(0x1234, VCNL36828P_SensorOnly_RegisterView_0x51_DatabaseManager.GetRegister()[PS_CANC].RegisterValue);
+            }
+        }
+
+        [Fact]
         public void Stored_button_states_survive_the_panel_being_recreated_and_reset_brings_back_the_defaults()
         {
             new VCNL36828P_SensorOnly_EmitterSettings_ViewModel().Set_VCNL36828P_PSIT_8T.Execute(null);
