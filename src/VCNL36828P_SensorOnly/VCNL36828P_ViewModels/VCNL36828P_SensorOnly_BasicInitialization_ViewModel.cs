@@ -241,27 +241,27 @@ namespace VCNL36828P.VCNL36828P_SensorOnly.VCNL36828P_ViewModels
             // Rows are added in Index order 0 to 6, and each Index is the row position, not the
             // register address.
             Register_Data = MyDevice.VCNL36828P_READ_REG(0x00);
-            VCNL36828P_SensorOnly_RegisterView_0x60_DatabaseManager.AddRegister(new VCNL36828P_SensorOnly_RegisterView_0x60_Database { Index = 0, VCNL36828PSlaveAddress_Name = "Sensor1 - 0x60", RegisterName = "PS_CONF1", RegisterValue = (ushort)Register_Data });
+            VCNL36828P_SensorOnly_RegisterView_0x60_DatabaseManager.AddRegister(new VCNL36828P_SensorOnly_RegisterView_0x60_Database { Index = 0, VCNL36828PSlaveAddress_Name = "Sensor1 - 0x60", RegisterName = "PS_CONF1", RegisterValue = Register_Data });
 
             Register_Data = MyDevice.VCNL36828P_READ_REG(0x01);
-            VCNL36828P_SensorOnly_RegisterView_0x60_DatabaseManager.AddRegister(new VCNL36828P_SensorOnly_RegisterView_0x60_Database { Index = 1, VCNL36828PSlaveAddress_Name = "Sensor1 - 0x60", RegisterName = "PS_CONF2", RegisterValue = (ushort)Register_Data });
+            VCNL36828P_SensorOnly_RegisterView_0x60_DatabaseManager.AddRegister(new VCNL36828P_SensorOnly_RegisterView_0x60_Database { Index = 1, VCNL36828PSlaveAddress_Name = "Sensor1 - 0x60", RegisterName = "PS_CONF2", RegisterValue = Register_Data });
 
             Register_Data = MyDevice.VCNL36828P_READ_REG(0x02);
-            VCNL36828P_SensorOnly_RegisterView_0x60_DatabaseManager.AddRegister(new VCNL36828P_SensorOnly_RegisterView_0x60_Database { Index = 2, VCNL36828PSlaveAddress_Name = "Sensor1 - 0x60", RegisterName = "PS_CONF3", RegisterValue = (ushort)Register_Data });
+            VCNL36828P_SensorOnly_RegisterView_0x60_DatabaseManager.AddRegister(new VCNL36828P_SensorOnly_RegisterView_0x60_Database { Index = 2, VCNL36828PSlaveAddress_Name = "Sensor1 - 0x60", RegisterName = "PS_CONF3", RegisterValue = Register_Data });
 
             Register_Data = MyDevice.VCNL36828P_READ_REG(0x03);
-            VCNL36828P_SensorOnly_RegisterView_0x60_DatabaseManager.AddRegister(new VCNL36828P_SensorOnly_RegisterView_0x60_Database { Index = 3, VCNL36828PSlaveAddress_Name = "Sensor1 - 0x60", RegisterName = "PS_THDL", RegisterValue = (ushort)Register_Data });
+            VCNL36828P_SensorOnly_RegisterView_0x60_DatabaseManager.AddRegister(new VCNL36828P_SensorOnly_RegisterView_0x60_Database { Index = 3, VCNL36828PSlaveAddress_Name = "Sensor1 - 0x60", RegisterName = "PS_THDL", RegisterValue = Register_Data });
 
             Register_Data = MyDevice.VCNL36828P_READ_REG(0x04);
-            VCNL36828P_SensorOnly_RegisterView_0x60_DatabaseManager.AddRegister(new VCNL36828P_SensorOnly_RegisterView_0x60_Database { Index = 4, VCNL36828PSlaveAddress_Name = "Sensor1 - 0x60", RegisterName = "PS_THDH", RegisterValue = (ushort)Register_Data });
+            VCNL36828P_SensorOnly_RegisterView_0x60_DatabaseManager.AddRegister(new VCNL36828P_SensorOnly_RegisterView_0x60_Database { Index = 4, VCNL36828PSlaveAddress_Name = "Sensor1 - 0x60", RegisterName = "PS_THDH", RegisterValue = Register_Data });
 
             Register_Data = MyDevice.VCNL36828P_READ_REG(0x05);
-            VCNL36828P_SensorOnly_RegisterView_0x60_DatabaseManager.AddRegister(new VCNL36828P_SensorOnly_RegisterView_0x60_Database { Index = 5, VCNL36828PSlaveAddress_Name = "Sensor1 - 0x60", RegisterName = "PS_CANC", RegisterValue = (ushort)Register_Data });
+            VCNL36828P_SensorOnly_RegisterView_0x60_DatabaseManager.AddRegister(new VCNL36828P_SensorOnly_RegisterView_0x60_Database { Index = 5, VCNL36828PSlaveAddress_Name = "Sensor1 - 0x60", RegisterName = "PS_CANC", RegisterValue = Register_Data });
 
             // PS_DATA is read from 0xF8 but stored at Index 6. The Index continues the row count
             // after PS_CANC at 0x05 and does not follow the address.
             Register_Data = MyDevice.VCNL36828P_READ_REG(0xF8);
-            VCNL36828P_SensorOnly_RegisterView_0x60_DatabaseManager.AddRegister(new VCNL36828P_SensorOnly_RegisterView_0x60_Database { Index = 6, VCNL36828PSlaveAddress_Name = "Sensor1 - 0x60", RegisterName = "PS_DATA", RegisterValue = (ushort)Register_Data });
+            VCNL36828P_SensorOnly_RegisterView_0x60_DatabaseManager.AddRegister(new VCNL36828P_SensorOnly_RegisterView_0x60_Database { Index = 6, VCNL36828PSlaveAddress_Name = "Sensor1 - 0x60", RegisterName = "PS_DATA", RegisterValue = Register_Data });
             #endregion
             #region For slave address:0x51
             // This table is cleared before it is refilled, for the same reason as the first table.
@@ -271,26 +271,26 @@ namespace VCNL36828P.VCNL36828P_SensorOnly.VCNL36828P_ViewModels
             // This table gets the same seven registers, in the same order and with the same Index
             // values, as the 0x60 table. Only the slave address label differs.
             Register_Data = MyDevice.VCNL36828P_READ_REG(0x00);
-            VCNL36828P_SensorOnly_RegisterView_0x51_DatabaseManager.AddRegister(new VCNL36828P_SensorOnly_RegisterView_0x51_Database { Index = 0, VCNL36828PSlaveAddress_Name = "Sensor1 - 0x51", RegisterName = "PS_CONF1", RegisterValue = (ushort)Register_Data });
+            VCNL36828P_SensorOnly_RegisterView_0x51_DatabaseManager.AddRegister(new VCNL36828P_SensorOnly_RegisterView_0x51_Database { Index = 0, VCNL36828PSlaveAddress_Name = "Sensor1 - 0x51", RegisterName = "PS_CONF1", RegisterValue = Register_Data });
 
             Register_Data = MyDevice.VCNL36828P_READ_REG(0x01);
-            VCNL36828P_SensorOnly_RegisterView_0x51_DatabaseManager.AddRegister(new VCNL36828P_SensorOnly_RegisterView_0x51_Database { Index = 1, VCNL36828PSlaveAddress_Name = "Sensor1 - 0x51", RegisterName = "PS_CONF2", RegisterValue = (ushort)Register_Data });
+            VCNL36828P_SensorOnly_RegisterView_0x51_DatabaseManager.AddRegister(new VCNL36828P_SensorOnly_RegisterView_0x51_Database { Index = 1, VCNL36828PSlaveAddress_Name = "Sensor1 - 0x51", RegisterName = "PS_CONF2", RegisterValue = Register_Data });
 
             Register_Data = MyDevice.VCNL36828P_READ_REG(0x02);
-            VCNL36828P_SensorOnly_RegisterView_0x51_DatabaseManager.AddRegister(new VCNL36828P_SensorOnly_RegisterView_0x51_Database { Index = 2, VCNL36828PSlaveAddress_Name = "Sensor1 - 0x51", RegisterName = "PS_CONF3", RegisterValue = (ushort)Register_Data });
+            VCNL36828P_SensorOnly_RegisterView_0x51_DatabaseManager.AddRegister(new VCNL36828P_SensorOnly_RegisterView_0x51_Database { Index = 2, VCNL36828PSlaveAddress_Name = "Sensor1 - 0x51", RegisterName = "PS_CONF3", RegisterValue = Register_Data });
 
             Register_Data = MyDevice.VCNL36828P_READ_REG(0x03);
-            VCNL36828P_SensorOnly_RegisterView_0x51_DatabaseManager.AddRegister(new VCNL36828P_SensorOnly_RegisterView_0x51_Database { Index = 3, VCNL36828PSlaveAddress_Name = "Sensor1 - 0x51", RegisterName = "PS_THDL", RegisterValue = (ushort)Register_Data });
+            VCNL36828P_SensorOnly_RegisterView_0x51_DatabaseManager.AddRegister(new VCNL36828P_SensorOnly_RegisterView_0x51_Database { Index = 3, VCNL36828PSlaveAddress_Name = "Sensor1 - 0x51", RegisterName = "PS_THDL", RegisterValue = Register_Data });
 
             Register_Data = MyDevice.VCNL36828P_READ_REG(0x04);
-            VCNL36828P_SensorOnly_RegisterView_0x51_DatabaseManager.AddRegister(new VCNL36828P_SensorOnly_RegisterView_0x51_Database { Index = 4, VCNL36828PSlaveAddress_Name = "Sensor1 - 0x51", RegisterName = "PS_THDH", RegisterValue = (ushort)Register_Data });
+            VCNL36828P_SensorOnly_RegisterView_0x51_DatabaseManager.AddRegister(new VCNL36828P_SensorOnly_RegisterView_0x51_Database { Index = 4, VCNL36828PSlaveAddress_Name = "Sensor1 - 0x51", RegisterName = "PS_THDH", RegisterValue = Register_Data });
 
             Register_Data = MyDevice.VCNL36828P_READ_REG(0x05);
-            VCNL36828P_SensorOnly_RegisterView_0x51_DatabaseManager.AddRegister(new VCNL36828P_SensorOnly_RegisterView_0x51_Database { Index = 5, VCNL36828PSlaveAddress_Name = "Sensor1 - 0x51", RegisterName = "PS_CANC", RegisterValue = (ushort)Register_Data });
+            VCNL36828P_SensorOnly_RegisterView_0x51_DatabaseManager.AddRegister(new VCNL36828P_SensorOnly_RegisterView_0x51_Database { Index = 5, VCNL36828PSlaveAddress_Name = "Sensor1 - 0x51", RegisterName = "PS_CANC", RegisterValue = Register_Data });
 
             // PS_DATA is read from 0xF8 and stored at Index 6, as in the 0x60 table.
             Register_Data = MyDevice.VCNL36828P_READ_REG(0xF8);
-            VCNL36828P_SensorOnly_RegisterView_0x51_DatabaseManager.AddRegister(new VCNL36828P_SensorOnly_RegisterView_0x51_Database { Index = 6, VCNL36828PSlaveAddress_Name = "Sensor1 - 0x51", RegisterName = "PS_DATA", RegisterValue = (ushort)Register_Data });
+            VCNL36828P_SensorOnly_RegisterView_0x51_DatabaseManager.AddRegister(new VCNL36828P_SensorOnly_RegisterView_0x51_Database { Index = 6, VCNL36828PSlaveAddress_Name = "Sensor1 - 0x51", RegisterName = "PS_DATA", RegisterValue = Register_Data });
             #endregion
         }
 
