@@ -999,8 +999,7 @@ namespace VCNL36828P.VCNL36828P_SensorOnly.VCNL36828P_ViewModels
 
             catch (System.FormatException)    // Not valid characters
             {
-                string EM_FE_PSTHDL = "Invalid characters";
-                Set_VCNL36828P_InterruptSettingsView_ErrorMessage_PSTHDL_Label = EM_FE_PSTHDL;
+                Set_VCNL36828P_InterruptSettingsView_ErrorMessage_PSTHDL_Label = "Invalid characters";
                 // Returning here leaves the sensors and the stored thresholds unchanged. The high
                 // threshold is not parsed, so its error label keeps whatever it showed before.
                 return;
@@ -1010,8 +1009,7 @@ namespace VCNL36828P.VCNL36828P_SensorOnly.VCNL36828P_ViewModels
             {
                 // An out-of-range entry such as "70000" shows the same text as an
                 // invalid-character entry.
-                string EM_OE_PSTHDL = "Invalid characters";
-                Set_VCNL36828P_InterruptSettingsView_ErrorMessage_PSTHDL_Label = EM_OE_PSTHDL;
+                Set_VCNL36828P_InterruptSettingsView_ErrorMessage_PSTHDL_Label = "Invalid characters";
                 return;
             }
 
@@ -1031,15 +1029,13 @@ namespace VCNL36828P.VCNL36828P_SensorOnly.VCNL36828P_ViewModels
 
             catch (System.FormatException)    // Not valid characters
             {
-                string EM_FE_THDH = "Invalid characters";
-                Set_VCNL36828P_InterruptSettingsView_ErrorMessage_PSTHDH_Label = EM_FE_THDH;
+                Set_VCNL36828P_InterruptSettingsView_ErrorMessage_PSTHDH_Label = "Invalid characters";
                 return;
             }
 
             catch (System.OverflowException) // Out of range error
             {
-                string EM_OE_THDH = "Invalid characters";
-                Set_VCNL36828P_InterruptSettingsView_ErrorMessage_PSTHDH_Label = EM_OE_THDH;
+                Set_VCNL36828P_InterruptSettingsView_ErrorMessage_PSTHDH_Label = "Invalid characters";
                 // Even after a valid low threshold, returning here writes nothing. Neither
                 // threshold is sent unless both parse.
                 return;

@@ -291,14 +291,12 @@ namespace VCNL36828P.VCNL36828P_SensorOnly.VCNL36828P_ViewModels
             }
             catch (FormatException)
             {
-                string errorMessage = "Invalid characters";
-                Set_VCNL36828P_OffsetCancellationSettingsView_ErrorMessage_PSCANC_Label = errorMessage;
+                Set_VCNL36828P_OffsetCancellationSettingsView_ErrorMessage_PSCANC_Label = "Invalid characters";
                 return;
             }
             catch (OverflowException)
             {
-                string errorMessage = "Invalid characters";
-                Set_VCNL36828P_OffsetCancellationSettingsView_ErrorMessage_PSCANC_Label = errorMessage;
+                Set_VCNL36828P_OffsetCancellationSettingsView_ErrorMessage_PSCANC_Label = "Invalid characters";
                 return;
             }
 
