@@ -572,6 +572,7 @@ namespace VCNL36828P.ViewModels
                 RegisterValue = RegisterValue
             });
 
+            PS_Sensor.VCNL36828P_SET_Slave_Address(0x51);
 
             //REGISTER: PS_CONF1 [0x00]
             RegisterValue = PS_Sensor.VCNL36828P_READ_REG(0x00);
